@@ -23,8 +23,8 @@ namespace ABCdictNew
 
                 foreach (FileInfo fileOnDir in filesInDir)
                 {
-                    if (fileOnDir.ToString().Trim().EndsWith(".po"))
-                        listSt.Add(fileOnDir.ToString());
+                    if (fileOnDir.Name.Trim().EndsWith(".po"))
+                        listSt.Add(fileOnDir.Name);
                 }
                 return listSt;
             }

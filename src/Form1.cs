@@ -573,7 +573,7 @@ namespace ABCdictNew
                 List<string> lstItems = new List<string>();
                 foreach (FileInfo FIitem in fi)
                 {
-                    string[] str = FIitem.ToString().Split('-');
+                    string[] str = FIitem.Name.Split('-');
                     if (str != null)
                         if (2 > str.Length) continue;
                     if (!lstItems.Contains(str[0])) 
@@ -595,9 +595,9 @@ namespace ABCdictNew
                     {
                         foreach (FileInfo FIitem in fi)
                         {
-                            if (FIitem.ToString().Contains(tsmItem.Name) && !FIitem.ToString().EndsWith(".data"))
+                            if (FIitem.Name.Contains(tsmItem.Name) && !FIitem.Name.EndsWith(".data"))
                             {
-                                ToolStripMenuItem tsmChild = menuSubItemCreateFC(tsmItem.Name, FIitem.ToString(), imageListFlagsPNG);
+                                ToolStripMenuItem tsmChild = menuSubItemCreateFC(tsmItem.Name, FIitem.Name, imageListFlagsPNG);
                                 if (tsmChild != null) tsmItem.DropDownItems.Add(tsmChild);                                
                             }
                         }

@@ -116,8 +116,8 @@ namespace ABCdictNew
 
 
         /// <summary>
-        /// Each entry is FileInfo.ToString() for a file in sPath, and Main compares these with bare
-        /// file names.
+        /// Each entry is the name of a file in sPath (FileInfo.Name; under Mono FileInfo.ToString()
+        /// gives the full path), and Main compares these with bare file names.
         /// </summary>
         public static List<string> GetDirectoryFileToList(string sPath)
         {
@@ -132,7 +132,7 @@ namespace ABCdictNew
 
                 foreach (var FileInfoObject in FileInfoArray)
                 {
-                    listSlozky.Add(FileInfoObject.ToString());
+                    listSlozky.Add(FileInfoObject.Name);
                 }
 
                 return listSlozky;
