@@ -458,7 +458,7 @@ namespace ABCdictNew
                 }
 
                 //2. processing computation indexs for scrolling
-                iFrom = nPos - 6;
+                iFrom = bKontrolaPravopisu_G ? nPos - 6 : nPos; // only the spell branch moved nPos past its six words
                 nIndexMain = iFrom;
                 iTo = nPos;
                 //computation indexs from-to

@@ -15,27 +15,31 @@ namespace ABCdictNew.Tests
             using (Process p = Process.Start(psi)) { string s = p.StandardOutput.ReadToEnd(); p.WaitForExit(); return s; }
         }
 
-        static string StartAndLook(string sBinDir, string sExpected)
+        /// <summary>Starts the exe; gives the window lists seen while it starts and the last one.</summary>
+        static string[] StartAndLook(string sBinDir, string sExpected)
         {
             ProcessStartInfo psi = new ProcessStartInfo("mono", Path.Combine(sBinDir, "ABCdictNew.exe")) { UseShellExecute = false, WorkingDirectory = sBinDir };
             psi.EnvironmentVariables["MONO_IOMAP"] = "all";
             using (Process p = Process.Start(psi))
             {
-                string s = "";
-                for (int i = 0; i < 60 && !s.Contains(sExpected); i++) { Thread.Sleep(500); s = Windows(); }
-                Thread.Sleep(1000);
+                string s = "", seen = "";
+                for (int i = 0; i < 60 && !s.Contains(sExpected); i++) { Thread.Sleep(300); seen += s = Windows(); }
+                Thread.Sleep(3000);
                 s = Windows();
                 p.Kill();
                 p.WaitForExit();
-                return s;
+                return new[] { seen, s };
             }
         }
 
         [Fact]
-        public void StartsWithMainWindowWhenTheFilesAreThere()
+        public void StartsWithSplashTrayAndMainWindowWhenTheFilesAreThere()
         {
-            string s = StartAndLook(Path.Combine(Ui.RepoRoot, "bin"), "\"ABC Transdict .NET\"");
-            Assert.Contains("\"ABC Transdict .NET\"", s);
+            string[] s = StartAndLook(Path.Combine(Ui.RepoRoot, "bin"), "\"Version ");
+            Assert.Contains("\"Version ", s[0]);            // the splash
+            Assert.DoesNotContain("\"Version ", s[1]);      // gone by itself
+            Assert.Contains("\"ABC Transdict .NET\"", s[1]); // the main window
+            Assert.Matches("(?m)^     0x[0-9a-f]+ \"Translator\"", s[1]); // the tray icon's balloon, a top window
         }
 
         [Fact]
@@ -46,9 +50,9 @@ namespace ABCdictNew.Tests
             Directory.CreateDirectory(sBin);
             foreach (string f in new[] { "ABCdictNew.exe", "Interop.SHDocVw.dll", "AxInterop.SHDocVw.dll", "transdict.ico" })
                 File.Copy(Path.Combine(Ui.RepoRoot, "bin", f), Path.Combine(sBin, f));
-            string s = StartAndLook(sBin, "Missing dll library");
-            Assert.Contains("Missing dll library", s);
-            Assert.DoesNotContain("\"ABC Transdict .NET\"", s);
+            string[] s = StartAndLook(sBin, "Missing dll library");
+            Assert.Contains("Missing dll library", s[1]);
+            Assert.DoesNotContain("\"ABC Transdict .NET\"", s[1]);
         }
     }
 }

@@ -18,6 +18,8 @@ namespace ABCdictNew.Tests
     public static class Ui
     {
         public static List<string> Messages { get { return Pump.Messages; } }
+        /// <summary>Fills and closes the modal windows the test opens; null again after the test.</summary>
+        public static Action<Form> OnModal { set { Pump.OnModal = value; } }
         public static string MainFolder;
         public static string RepoRoot;
 
@@ -151,6 +153,9 @@ namespace ABCdictNew.Tests
     {
         public static Form Form;
         public static readonly List<string> Messages = new List<string>();
+        /// <summary>Called on the UI thread for every other open modal window (a test fills and
+        /// closes its dialog here).</summary>
+        public static Action<Form> OnModal;
 
         public static void Start()
         {
@@ -186,6 +191,7 @@ namespace ABCdictNew.Tests
                     fm.DialogResult = DialogResult.No;
                     fm.Close();
                 }
+                else if (fm.Modal && OnModal != null) OnModal(fm);
             }
         }
 
