@@ -341,7 +341,7 @@ namespace ABCdictNew
             if (iCompareResult != -1) i++;
             if (i < 0) i = 0;
             clp.gs_ListSortStrangeWords.Insert(i - 1, newItem);
-            fillTextBoxs(i - 1);//vypis
+            if (!clp.gs_bPrekladDoCestiny) fillTextBoxs(i - 1);//vypis: fillTextBoxs shows this list when the flag is false
 
             //inserting item into your list EnCz------------------------------------------
             iCompareResult = 1;
@@ -354,6 +354,7 @@ namespace ABCdictNew
             if (iCompareResult != -1) i++;
             if (i < 0) i = 0;
             clp.gs_ListSortYourWords.Insert(i - 1, newItem);
+            if (clp.gs_bPrekladDoCestiny) fillTextBoxs(i - 1);//vypis: and this one when it is true
         }
 
         /// <summary>

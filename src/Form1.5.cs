@@ -349,7 +349,7 @@ namespace ABCdictNew
         void richZnaky_Click(object sender, EventArgs e)
         {
             RichTextBox b = (RichTextBox)sender;
-            string s = b.Text;
+            string s = b.Text.Substring(1); // the box shows " " + its character (createRichsFC)
             if (_bShiftUpiRich)
                 fcVlozCiziZnakDoRichEditu(s.ToUpper());
             else

@@ -832,8 +832,8 @@ namespace ABCdictNew
                 nTestState++;
             }
             // When the word is still below or equal to the current entry, the index goes back one
-            // more step, so the returned index sits at or before the target and the forward scan
-            // can reach it.
+            // more step, so the returned index mostly sits at or before the target; near the
+            // list's start it can stay past it, and nalezeniPoziceFC moves it back.
             if (nStav == -1 && (nIndexAna - (nLocPosun * 2)) > 0)
                 nIndexAna = nIndexAna - nLocPosun;
             else if (nStav == 0 && (nIndexAna - (nLocPosun * 2)) > 0)
@@ -847,13 +847,17 @@ namespace ABCdictNew
         /// returning the index of the first entry not below the word, which is the insert position.
         /// Example: starting at 93, entries 93 and 94 compare 1 and entry 95 compares -1, so the
         /// index ends at 96 and 95 is returned. An equal entry also stops the scan, so a duplicate
-        /// goes before the existing one. The start must not lie past the target slot.
+        /// goes before the existing one. A start past the target slot (aproximaceFC gives one for
+        /// words near the list's start) is first moved back, and a word after every entry gets
+        /// Count, the end of the list.
         /// </summary>
         public static Int32 nalezeniPoziceFC(String stSearched, List<KeyValuePair<String, String>> listFc, Int32 nPar)
         {
             Int32 nStavLocal = 1;
             Int32 nIndexAnaLocal = nPar;
-            while (nStavLocal == 1)
+            while (nIndexAnaLocal > 0 && String.Compare(stSearched, _bNaplnTxboxyCesky ? listFc[nIndexAnaLocal - 1].Key : listFc[nIndexAnaLocal - 1].Value, StringComparison.CurrentCultureIgnoreCase) <= 0)
+                nIndexAnaLocal--;
+            while (nStavLocal == 1 && nIndexAnaLocal < listFc.Count)
             {
                 if (_bNaplnTxboxyCesky)
                 {
@@ -865,13 +869,15 @@ namespace ABCdictNew
                 }
                 nIndexAnaLocal++;
             }
-            nIndexAnaLocal--;
+            if (nStavLocal != 1) nIndexAnaLocal--;
             return nIndexAnaLocal;
         }
 
         /// <summary>
-        /// Overwrites the file with every pair as "Key\tValue" in UTF-8, writing the header first
-        /// only when the path contains "-sorted.data". Returns false after showing the dialog.
+        /// Overwrites the file with every pair as "Key\tValue" in UTF-8 (the list sorted by our
+        /// words as "Value\tKey", the way UlozSeznam writes it and fillingSortedLists reads it
+        /// back), writing the header first only when the path contains "-sorted.data". Returns
+        /// false after showing the dialog.
         /// </summary>
         public static Boolean zapis(String sPathFile, List<KeyValuePair<String, String>> listFc)
         {
@@ -888,7 +894,8 @@ namespace ABCdictNew
                 }
                 foreach (KeyValuePair<String, String> kvp in listFc)
                 {
-                    tw.WriteLine(kvp.Key + "\t" + kvp.Value);
+                    if (listFc == _listSortYourWords) tw.WriteLine(kvp.Value + "\t" + kvp.Key);
+                    else tw.WriteLine(kvp.Key + "\t" + kvp.Value);
                 }
                 tw.Close();
                 return true;
