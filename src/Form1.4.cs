@@ -74,7 +74,7 @@ namespace ABCdictNew
             string stFind = "";
             int nLength = richUp.Text.Length;
             int nAnchor = richUp.SelectionStart;
-            int nSel = richUp.SelectionLength;
+            int nSel = richUp.SelectedText.Length; // Mono's SelectionLength is one too many when the selection spans lines (wrapped ones too)
             nAnchor = nAnchor + nSel;
             if (nAnchor == nLength)
             {
@@ -193,6 +193,7 @@ namespace ABCdictNew
                     richDolni.SelectionStart = richDolni.SelectionStart + richDolni.SelectionLength;
                 }
                 richDolni.SelectionStart = richDolni.TextLength;
+                richDolni.SelectionLength = 0; // else Mono keeps the old length and its SelectionFont fails on a new empty line
                 int nStartInterp2 = richDolni.TextLength;
 
                 if (stPredInterpun.Length > 0)

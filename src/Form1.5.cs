@@ -128,10 +128,10 @@ namespace ABCdictNew
 
             if (!_bOnClosing)
             {
-                _bExit = true;
                 DialogResult result = MessageBox.Show(_sCloseProgramMs, "Exit message", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (result == DialogResult.Yes)
                 {
+                    _bExit = true; // only when leaving: after No, closing the window must still ask to save
                     appIcon.Dispose();
                     Application.Exit();
                 }
@@ -397,6 +397,7 @@ namespace ABCdictNew
 
                     Font curFont = rich.SelectionFont;
                     int ix2 = 0;
+                    _bNejdiDoRichUpSelectionChanged = true; // the box only follows the selection: its handler must not set the font again
                     foreach (string k in toolStripComboBoxFontNames.Items)
                     {
                         if (k.Equals(curFont.FontFamily.Name))
@@ -414,6 +415,7 @@ namespace ABCdictNew
                         }
                         ix2++;
                     }
+                    _bNejdiDoRichUpSelectionChanged = false;
 
                 }
                 else

@@ -74,6 +74,7 @@ namespace ABCdictNew
                     foreach (TextBox tb in textboxyVystupArr)
                         sPreklad += (sPreklad.Length > 0 ? " " : "") + tb.Text;
                     richDolni.SelectionStart = richDolni.TextLength;
+                    richDolni.SelectionLength = 0; // else Mono keeps the old length and its SelectionFont fails on a new empty line
                     richDolni.SelectedText = sPreklad + "\n";
                     textboxyVstupArr.Clear();
                     textboxyVystupArr.Clear();
@@ -93,7 +94,7 @@ namespace ABCdictNew
                 if (!_bTranslateRowsG) return;
 
                 string sText = richUp.Text;
-                int nStart = richUp.SelectionStart + richUp.SelectionLength;
+                int nStart = richUp.SelectionStart + richUp.SelectedText.Length; // Mono's SelectionLength is one too many when the selection spans lines (wrapped ones too)
                 while (nStart < sText.Length && sText[nStart] == '\n') nStart++;
                 int nKonec = sText.IndexOf('\n', nStart);
                 if (nKonec == -1) nKonec = sText.Length;
@@ -151,6 +152,8 @@ namespace ABCdictNew
             try
             {
                 _bAbort = false;
+                // okno s navrhy, jeste otevrene z minula, by se pri zobrazeni znovu nenaplnilo
+                HideAutoCompleteForm(ref mAutoCompleteForm_G);
                 m_fmProgress_G = new fmProgress();
                 m_fmProgress_G.Abort += delegate { _bAbort = true; };
                 m_fmProgress_G.Show(this);
@@ -169,6 +172,7 @@ namespace ABCdictNew
                     najdiSlovoVlistuSpell(sSlovo, true, ref sNejblizsi);
                     nIndex_G = sNejblizsi != null ? listFileWords.IndexOf(sNejblizsi)
                         : listFileWords.FindIndex(delegate (string s) { return string.Compare(s, sSlovo, true) > 0; });
+                    if (nIndex_G < 0) nIndex_G = listFileWords.Count - 1;// za koncem seznamu je nejblizsi posledni slovo
                     richDolni.SelectionStart += _stPredInterpun.Length;
                     richDolni.SelectionLength = sSlovo.Length;
                     m_fmProgress_G.Close();

@@ -325,7 +325,7 @@ namespace ABCdictNew
             try
             {
                 int selStart = richFC.SelectionStart;
-                int nLen = richFC.SelectionLength;
+                int nLen = richFC.SelectedText.Length; // Mono's SelectionLength is one too many when the selection spans lines (wrapped ones too)
                 sPredSlovem = sZaSlovem = "";
                 if (sSlovo == null) return null;
                 string s1 = sSlovo;

@@ -21,9 +21,8 @@ namespace ABCdictNew
         {
             Point xPointSelections = richDolni.GetPositionFromCharIndex(richDolni.SelectionStart);
             Point xPointLocationRD = richDolni.Location;
-            // vrchni splitter vzdalenost
-            int yDisForm = splitContainer1.SplitterDistance;
-            yDisForm = yDisForm + 23;
+            // vzdalenost dolniho editoru od vrchu formulare (menu, listy, zalozky a vrchni splitter nad nim)
+            int yDisForm = this.PointToClient(richDolni.PointToScreen(Point.Empty)).Y;
 
             //Change the form position to always stay INSIDE the screen
             Screen xActiveScreen = Screen.FromPoint(xPointSelections);
@@ -189,6 +188,7 @@ namespace ABCdictNew
                                             bFounded = false;
                                         }
                                     }
+                                    else bFounded = true;// slovo, ktere pravidla nekontroluji (kratke, Ignore...), se preskoci
                                 }
                                 if (!bFounded) break;
 

@@ -33,6 +33,7 @@ namespace ABCdictNew.Tests
             Form1 f = Ui.NewForm();
             try
             {
+                Ui.TakeMessages();
                 Ui.LoadDictionary(f);
                 Assert.Empty(Ui.TakeMessages());
                 string status = Ui.Run(() => Ui.Get<ToolStripStatusLabel>(f, "toolStripStatusLabel1").Text);
