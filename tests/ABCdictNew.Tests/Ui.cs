@@ -84,6 +84,7 @@ namespace ABCdictNew.Tests
         {
             return Run(() =>
             {
+                DateTimeClass.dateFC(0); // a new window starts the autosave count anew, as a new process does
                 Form1 f = new Form1();
                 f.Show();
                 Application.DoEvents();
@@ -192,6 +193,12 @@ namespace ABCdictNew.Tests
                     fm.Close();
                 }
                 else if (fm.Modal && OnModal != null) OnModal(fm);
+                else if (fm.Modal && fm != Form)
+                {
+                    // a dialog no test asked for (a file dialog, say): cancelled, never left to block
+                    lock (Messages) Messages.Add("unexpected dialog|" + fm.Text);
+                    fm.DialogResult = DialogResult.Cancel;
+                }
             }
         }
 
