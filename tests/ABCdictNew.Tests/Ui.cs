@@ -35,11 +35,6 @@ namespace ABCdictNew.Tests
                 if (Directory.Exists(Path.Combine(MainFolder, sDir))) Directory.Delete(Path.Combine(MainFolder, sDir), true);
             foreach (string sDir in new[] { "data", "spell", "lang", "docs" })
                 CopyDir(Path.Combine(RepoRoot, sDir), Path.Combine(MainFolder, sDir));
-            AppDomain.CurrentDomain.ProcessExit += delegate
-            {
-                foreach (string sDir in new[] { "data", "spell", "lang", "docs", "set" })
-                    if (Directory.Exists(Path.Combine(MainFolder, sDir))) Directory.Delete(Path.Combine(MainFolder, sDir), true);
-            };
         }
 
         static void CopyDir(string from, string to)
