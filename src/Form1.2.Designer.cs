@@ -386,14 +386,14 @@ namespace ABCdictNew
 
                 if (sNameSpellDict_G.Equals("Get spell-check dictionaries from PSPad home site"))
                 {
-                    System.Diagnostics.Process.Start("http://www.pspad.com/en/download.php");
+                    clPomocna.otevriAdresuFC("http://www.pspad.com/en/download.php");
                     _bSpellCheck = false;
                     return;
                 }
 
                 if (sNameSpellDict_G.Equals("Open Spell folder"))
                 {
-                    System.Diagnostics.Process.Start(clp.gs_sPathMainFolder + "\\spell\\");
+                    clPomocna.otevriAdresuFC(clp.gs_sPathMainFolder + "\\spell\\");
                     _bSpellCheck = false;
                     return;
                 }

@@ -446,7 +446,7 @@ namespace ABCdictNew
                 }
                 else if (bKontrolaPravopisu_G)
                 {
-                    if (nPos > listFileWords.Count - 6 && nPos >= 6)
+                    if (nPos > listFileWords.Count - 6 && listFileWords.Count >= 6)
                     {
                         nPos = listFileWords.Count - 6;
                     }

@@ -490,7 +490,8 @@ namespace ABCdictNew
             FormSymbols dlg = new FormSymbols(this.Location);
             //			Show the dialog.
             dlg.ShowDialog();
-
+            // Mono does not activate the window again when the dialog closes: the symbol goes in here
+            thisActivated(sender, e);
         }
         #endregion
         #region event
@@ -923,7 +924,7 @@ namespace ABCdictNew
             try
             {
 
-                Process.Start("http://dictauthor.example/download/transdict.php");
+                clPomocna.otevriAdresuFC("http://dictauthor.example/download/transdict.php");
 
 
 
@@ -988,7 +989,7 @@ namespace ABCdictNew
                         {
                             DialogResult result = MessageBox.Show("This Version available:\n" + versionWeb1 + "\n" + sText2 + "\nOpen download site?", "Your version is: " + version.ToString(), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                             if (result == DialogResult.Yes)
-                                Process.Start("http://dictauthor.example/download/" + programName + ".html");
+                                clPomocna.otevriAdresuFC("http://dictauthor.example/download/" + programName + ".html");
                         }
                     }
 
@@ -999,7 +1000,7 @@ namespace ABCdictNew
                 {
                     DialogResult result = MessageBox.Show("No data available from server.\nOpen download site?", "Your version is: " + version.ToString(), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                     if (result == DialogResult.Yes)
-                        Process.Start("http://dictauthor.example/");
+                        clPomocna.otevriAdresuFC("http://dictauthor.example/");
 
                 }
             }
@@ -1050,7 +1051,7 @@ namespace ABCdictNew
 
                         DialogResult result = MessageBox.Show("This Version available:\n" + s2 + "\nOpen download site?", "Your version is: " + version.ToString(), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                         if (result == DialogResult.Yes)
-                            Process.Start("http://dictauthor.example/");
+                            clPomocna.otevriAdresuFC("http://dictauthor.example/");
                         return;
                     }
 
@@ -1059,7 +1060,7 @@ namespace ABCdictNew
                 {
                     DialogResult result = MessageBox.Show("No data available from server.\nOpen download site?", "Your version is: " + version.ToString(), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                     if (result == DialogResult.Yes)
-                        Process.Start("http://dictauthor.example/");
+                        clPomocna.otevriAdresuFC("http://dictauthor.example/");
                 }
             }
             catch (System.Net.WebException ex)

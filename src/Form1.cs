@@ -105,8 +105,12 @@ namespace ABCdictNew
 
         private void restoreToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
+            // Mono's Show of a minimized window runs Form1_Resize, which would hide it again
+            bool bMinimAppToTray = clp.gs_bMinimAppToTray;
+            clp.gs_bMinimAppToTray = false;
             Show();
-            WindowState = FormWindowState.Normal;            
+            WindowState = FormWindowState.Normal;
+            clp.gs_bMinimAppToTray = bMinimAppToTray;
         }
 
         private void showDictionaryFC(object sender, System.EventArgs e)
@@ -194,7 +198,7 @@ namespace ABCdictNew
 
         private void MujKeyUpHandler(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue.Equals(16))
+            if (e.KeyCode == Keys.ShiftKey) // not KeyValue: Mono's holds the Shift modifier bit too
             {
                 _bShiftUpiRich = false;
             }
@@ -218,7 +222,7 @@ namespace ABCdictNew
                 btnNextWord_Click(sender, e);
             }
 
-            if (e.KeyValue == 16)
+            if (e.KeyCode == Keys.ShiftKey)
             {
                 _bShiftUpiRich = true;
             }

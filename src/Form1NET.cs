@@ -96,7 +96,7 @@ namespace ABCdictNew
         {
             try
             {
-                System.Diagnostics.Process.Start("http://www.pspad.com/en/download.php");
+                clPomocna.otevriAdresuFC("http://www.pspad.com/en/download.php");
             }
             catch (Exception ex)
             {
@@ -604,7 +604,7 @@ namespace ABCdictNew
         {
             try
             {
-                Process.Start("http://www.dicts.info/");
+                clPomocna.otevriAdresuFC("http://www.dicts.info/");
             }
             catch (Exception ex)
             {
@@ -615,7 +615,7 @@ namespace ABCdictNew
         {
             try
             {
-                Process.Start("http://dicts.info/");
+                clPomocna.otevriAdresuFC("http://dicts.info/");
             }
             catch (Exception ex)
             {

@@ -31,7 +31,7 @@ namespace ABCdictNew
             {
                 if (_sUrl.Length > 0)
                 {
-                    System.Diagnostics.Process.Start(_sUrl);
+                    clPomocna.otevriAdresuFC(_sUrl);
                     linkLabelDownload.LinkVisited = true;
                 }
             }

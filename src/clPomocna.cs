@@ -991,6 +991,22 @@ namespace ABCdictNew
             // ShowDialog blocks the caller until the user closes the dialog.
             fr.ShowDialog();
         }
+        /// <summary>
+        /// Opens a web address or a folder as Process.Start does. Mono on Linux starts no program
+        /// for it (Win32Exception "Cannot find the specified file"), so there the desktop's opener
+        /// xdg-open gets it, with the backslashes of a folder path turned into this system's ones.
+        /// </summary>
+        public static void otevriAdresuFC(String sAdresa)
+        {
+            try
+            {
+                System.Diagnostics.Process.Start(sAdresa);
+            }
+            catch (System.ComponentModel.Win32Exception) when (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                System.Diagnostics.Process.Start("xdg-open", "\"" + sAdresa.Replace('\\', '/') + "\"");
+            }
+        }
         private static String _sIsFileInDataDir = "Is file in data directory?";
         private static bool bFocusUpperRich = true;
         /// <summary>

@@ -319,7 +319,7 @@ namespace ABCdictNew.Tests
                     up.Text = "ab";
                     FocusForInsert(f, up, 1);
                     r.PerformClick();
-                    Ui.Call(f, "MujKeyDownHandler", up, new KeyEventArgs(Keys.ShiftKey));
+                    Ui.Call(f, "OnKeyDown", new KeyEventArgs(Keys.ShiftKey | Keys.Shift)); // Shift as Mono delivers it
                     r.PerformClick();
                     Assert.Equal("ařŘb", up.Text);
                     FocusForInsert(f, Ui.Rich(f, "richEntryENG"), 0);
@@ -332,7 +332,7 @@ namespace ABCdictNew.Tests
                 finally { Ui.OnModal = null; }
                 Ui.Run(() =>
                 {
-                    Ui.Call(f, "thisActivated", f, EventArgs.Empty);
+                    // no Activated when the dialog closes, as under Mono
                     Assert.Equal("€", Ui.Rich(f, "richEntryENG").Text);
                     Assert.False(clp.gs_bNewSymbol);
                 });
@@ -363,7 +363,7 @@ namespace ABCdictNew.Tests
                     Assert.Equal("x\u0430y", dolni.Text);
                     RichTextBox cz = Ui.Rich(f, "richEntryCZ");
                     FocusForInsert(f, cz, 0);
-                    Ui.Call(f, "MujKeyDownHandler", cz, new KeyEventArgs(Keys.ShiftKey));
+                    Ui.Call(f, "OnKeyDown", new KeyEventArgs(Keys.ShiftKey | Keys.Shift));
                     Ui.Call(f, "richZnaky_Click", tabulka.Controls[0x30], EventArgs.Empty);
                     Assert.Equal("\u0410", cz.Text);
                 });

@@ -142,9 +142,8 @@ namespace ABCdictNew.Tests
                     Assert.True(min.Checked && clp.gs_bMinimAppToTray);
                     WmMinimized(f, true);
                     Assert.False(f.Visible);
-                    WmMinimized(f, false); // a window manager drops the state of a hidden window
                     show.PerformClick();
-                    Application.DoEvents();
+                    WmMinimized(f, false); // the window manager restores the window that is mapped again
                     Assert.True(f.Visible && f.WindowState == FormWindowState.Normal);
                     min.PerformClick();
                     Assert.False(min.Checked || clp.gs_bMinimAppToTray);
@@ -217,11 +216,12 @@ namespace ABCdictNew.Tests
             });
         }
 
-        /// <summary>Mono 6.8 here starts no program for Process.Start(url): it throws "Cannot find the
-        /// specified file" even with xdg-open on PATH. Each link then reports it through its handler
-        /// and the program goes on; a Mono that runs xdg-open hands the address to the stand-in.</summary>
+        /// <summary>Mono 6.8 here starts no program for Process.Start(address): it throws "Cannot find
+        /// the specified file" even with xdg-open on PATH. Each link, the download link of the new
+        /// version window and Open Spell folder then hand their address to xdg-open, here a script
+        /// that writes them down.</summary>
         [Fact]
-        public void J26_WebLinksHandTheirAddressToTheDesktopOrReportWhyNot()
+        public void J26_WebLinksAndTheSpellFolderGoToTheDesktopsOpener()
         {
             string dir = Path.Combine(Path.GetTempPath(), "abcdict-browser"), log = Path.Combine(dir, "opened.txt");
             Directory.CreateDirectory(dir);
@@ -237,19 +237,22 @@ namespace ABCdictNew.Tests
                     {
                         foreach (string s in new[] { "czechotherToolStripMenuItem", "fromDictsinfoToolStripMenuItem", "thenxToolStripMenuItem", "openDownloadSiteToolStripMenuItem1" })
                             Item(f, s).PerformClick();
-                        Ui.Get<ToolStripDropDownButton>(f, "toolStripDropDownButtonCheckSpell").DropDownItems.Cast<ToolStripItem>()
-                            .Single(i => i.Text == "Get spell-check dictionaries from PSPad home site").PerformClick();
+                        foreach (string s in new[] { "Get spell-check dictionaries from PSPad home site", "Open Spell folder" })
+                            Ui.Get<ToolStripDropDownButton>(f, "toolStripDropDownButtonCheckSpell").DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == s).PerformClick();
+                        using (FormInternetVystup fo = new FormInternetVystup("Czech menus", "http://dictauthor.example/download/transdict.html"))
+                            Ui.Call(fo, "linkLabelDownload_LinkClicked", fo, new LinkLabelLinkClickedEventArgs(null));
                     });
-                    List<string> m = Ui.TakeMessages();
-                    Thread.Sleep(300);
-                    string opened = File.Exists(log) ? File.ReadAllText(log) : "";
-                    foreach (string[] l in new[] {
-                        new[] { "http://www.dicts.info/", " czother " }, new[] { "http://dicts.info/", " fromDict " },
-                        new[] { "http://www.pspad.com/en/download.php", " pspad.com " },
-                        new[] { "http://dictauthor.example/download/transdict.php", "Network Error: " },
-                        new[] { "http://www.pspad.com/en/download.php", " toolStripDropDownButtonCheckSpell_DropDownItemClicked " } })
-                        Assert.True(opened.Contains(l[0]) || m.Any(s => s.Contains(l[1])), l[0] + l[1]);
-                    Assert.True(Ui.Run(() => f.Visible));
+                    Assert.Empty(Ui.TakeMessages());
+                    string[] expected = { "http://www.dicts.info/", "http://dicts.info/", "http://www.pspad.com/en/download.php",
+                        "http://dictauthor.example/download/transdict.php", "http://www.pspad.com/en/download.php",
+                        Ui.MainFolder + "/spell/", "http://dictauthor.example/download/transdict.html" };
+                    string[] opened = new string[0];
+                    for (int i = 0; i < 50 && opened.Length < expected.Length; i++)
+                    {
+                        Thread.Sleep(100);
+                        if (File.Exists(log)) opened = File.ReadAllLines(log);
+                    }
+                    Assert.Equal(expected.OrderBy(s => s), opened.OrderBy(s => s));
                 });
             }
             finally { Environment.SetEnvironmentVariable("PATH", path); }

@@ -221,6 +221,30 @@ namespace ABCdictNew.Tests
             finally { Close(f); }
         }
 
+        /// <summary>A list of fewer than twelve words: the word boxes show its last six words.</summary>
+        [Fact]
+        public void F3WithAShortListShowsItsLastWords()
+        {
+            string sList = Path.Combine(Ui.MainFolder, "spell", "short.txt");
+            File.WriteAllText(sList, "auto\nbahn\nder\ndie\nhaus\nhund\nmaus\nrad\nsee\nzug\n");
+            Form1 f = Ui.NewForm();
+            try
+            {
+                Click(f, "short.txt");
+                Ui.TakeMessages();
+                Check(f, "Der KATZZE Hnud", "btnSpellCheck_Click");
+                Assert.Equal("11:Hnud", Selected(f));
+                Assert.Empty(Ui.TakeMessages());
+                Assert.Equal(new[] { "haus", "hund", "maus", "rad", "see", "zug" },
+                    Ui.Run(() => new[] { 2, 4, 6, 8, 10, 12 }.Select(i => Ui.Rich(f, "richTextBox" + i).Text).ToArray()));
+            }
+            finally
+            {
+                File.Delete(sList);
+                Close(f);
+            }
+        }
+
         [Fact]
         public void RefreshListsTheSpellFolderAgain()
         {
