@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using Xunit;
 
@@ -9,23 +10,31 @@ namespace ABCdictNew.Tests
     /// <summary>J1: the exe started as the README says, in its own process.</summary>
     public class StartTests
     {
-        static string Windows()
+        /// <summary>The window list, less the windows (and the lines) of sBefore: the test host's own,
+        /// such as the splash of a window an earlier test made, still open.</summary>
+        static string Windows(string sBefore = "")
         {
             ProcessStartInfo psi = new ProcessStartInfo("xwininfo", "-root -tree") { UseShellExecute = false, RedirectStandardOutput = true };
-            using (Process p = Process.Start(psi)) { string s = p.StandardOutput.ReadToEnd(); p.WaitForExit(); return s; }
+            using (Process p = Process.Start(psi))
+            {
+                string s = p.StandardOutput.ReadToEnd();
+                p.WaitForExit();
+                return string.Join("\n", s.Split('\n').Where(l => !sBefore.Contains(l.Trim().Split(' ')[0] + " ")));
+            }
         }
 
         /// <summary>Starts the exe; gives the window lists seen while it starts and the last one.</summary>
         static string[] StartAndLook(string sBinDir, string sExpected)
         {
+            string before = Windows();
             ProcessStartInfo psi = new ProcessStartInfo("mono", Path.Combine(sBinDir, "ABCdictNew.exe")) { UseShellExecute = false, WorkingDirectory = sBinDir };
             psi.EnvironmentVariables["MONO_IOMAP"] = "all";
             using (Process p = Process.Start(psi))
             {
                 string s = "", seen = "";
-                for (int i = 0; i < 60 && !s.Contains(sExpected); i++) { Thread.Sleep(300); seen += s = Windows(); }
+                for (int i = 0; i < 60 && !s.Contains(sExpected); i++) { Thread.Sleep(300); seen += s = Windows(before); }
                 Thread.Sleep(3000);
-                s = Windows();
+                s = Windows(before);
                 p.Kill();
                 p.WaitForExit();
                 return new[] { seen, s };
