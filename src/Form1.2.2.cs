@@ -25,7 +25,7 @@ namespace ABCdictNew
         private bool ulozitStream(string fileNameF, RichTextBox rich, string sExtensi)
         {
             sExtensi = sExtensi.ToLower();
-            if (sExtensi.Equals(""))
+            if (!sExtensi.Equals(".txt") && !sExtensi.Equals(".rtf"))
             {
 
                 MessageBox.Show(_sExtensionError);

@@ -514,7 +514,7 @@ namespace ABCdictNew
                 else sublist_G = listFileWords.FindAll(StartWith);
 
             }
-            if (sublist_G.Count > 0) return true;
+            if (sublist_G.Count > 0 || (bPresne && sHfc.Length > 0 && sSlovo_G != null)) return true;
 
 
             return false;

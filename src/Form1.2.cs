@@ -114,7 +114,7 @@ namespace ABCdictNew
                         menuSubItem.Image = imageListFlagsPNG.Images[33];   // irish.png                          
                     else if (sName.StartsWith("italian"))
                         menuSubItem.Image = imageListFlagsPNG.Images[34];   // italian.png                         
-                    else if (sName.StartsWith("japanese"))
+                    else if (sName.StartsWith("japanese") && !sName.StartsWith("japanese_romaji"))
                         menuSubItem.Image = imageListFlagsPNG.Images[35];   // japanese.png                          
                     else if (sName.StartsWith("japanese_romaji"))
                         menuSubItem.Image = imageListFlagsPNG.Images[36];   //japanese_romaji.png                       
@@ -231,7 +231,7 @@ namespace ABCdictNew
                         using (StreamReader sr = new StreamReader(sMainFolder + sKeyValue_EnCzShort + "-sorted.data"))
                         {
                             string tmp = sr.ReadLine();
-                            if (tmp.Contains("#3740"))
+                            if (tmp != null && tmp.Contains("#3740"))
                                 bSorted = true;
                         }
 
@@ -450,12 +450,12 @@ namespace ABCdictNew
                     {
                         nPos = listFileWords.Count - 6;
                     }
-                    richTextBox2.Text = listFileWords[nPos++];
-                    richTextBox4.Text = listFileWords[nPos++];
-                    richTextBox6.Text = listFileWords[nPos++];
-                    richTextBox8.Text = listFileWords[nPos++];
-                    richTextBox10.Text = listFileWords[nPos++];
-                    richTextBox12.Text = listFileWords[nPos++];
+                    richTextBox2.Text = listFileWords.ElementAtOrDefault(nPos++);
+                    richTextBox4.Text = listFileWords.ElementAtOrDefault(nPos++);
+                    richTextBox6.Text = listFileWords.ElementAtOrDefault(nPos++);
+                    richTextBox8.Text = listFileWords.ElementAtOrDefault(nPos++);
+                    richTextBox10.Text = listFileWords.ElementAtOrDefault(nPos++);
+                    richTextBox12.Text = listFileWords.ElementAtOrDefault(nPos++);
                 }
 
                 //2. processing computation indexs for scrolling
@@ -781,7 +781,7 @@ namespace ABCdictNew
             //Limitation - bottom end
             if (!nToUp)
             {
-                if (clp.gs_ListSortYourWords.Count > nIndexMain + 6)
+                if ((bKontrolaPravopisu_G ? listFileWords.Count : clp.gs_ListSortYourWords.Count) > nIndexMain + 6)
                 {
                     fillTextBoxs(nIndexMain + 1);
                 }
@@ -815,7 +815,7 @@ namespace ABCdictNew
                 {
                     counter_G = listFileWords.Count;
                     fillTextBoxs(listFileWords.Count - 6); 
-                    vScrollBar1.Value = listFileWords.Count - 6;
+                    vScrollBar1.Value = Math.Max(0, listFileWords.Count - 6);
                 }
                 else if (e.Type == ScrollEventType.First)
                     fillTextBoxs(0);
@@ -871,7 +871,7 @@ namespace ABCdictNew
                 {
                     counter_G = clp.gs_ListSortYourWords.Count;
                     fillTextBoxs(clp.gs_ListSortYourWords.Count - 6);
-                    vScrollBar1.Value = clp.gs_ListSortYourWords.Count - 6;
+                    vScrollBar1.Value = Math.Max(0, clp.gs_ListSortYourWords.Count - 6);
                 }
                 else if (e.Type == ScrollEventType.First)
                     fillTextBoxs(0);
@@ -935,6 +935,10 @@ namespace ABCdictNew
             catch (UnauthorizedAccessException)
             {
                 MessageBox.Show("Unauthorized Access Exception");
+            }
+            catch (DirectoryNotFoundException ex)
+            {
+                MessageBox.Show(ex.Message);
             }
         }
 

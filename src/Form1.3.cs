@@ -139,12 +139,13 @@ namespace ABCdictNew
 
         public static void FileCreateAndWriteUTF8(string lPath, List<string> list)
         {
+            FileStream fs = null;
             try
             {
                 DirectoryInfo dirInfo = new DirectoryInfo(clp.gs_sPathMainFolder + "\\set");
                 if (!dirInfo.Exists) dirInfo.Create();
 
-                FileStream fs = new FileStream(lPath, FileMode.Create);
+                fs = new FileStream(lPath, FileMode.Create);
                 Encoding utf8 = Encoding.UTF8;
                 StreamWriter w = new StreamWriter(fs, utf8);
 
@@ -159,6 +160,10 @@ namespace ABCdictNew
             catch (Exception ex)
             {
                 clPomocna.ExceptionPomocnaFC("FileCreateAndWriteUTF8 \n ", ex);
+            }
+            finally
+            {
+                if (fs != null) fs.Close();
             }
         }
 
@@ -193,11 +198,11 @@ namespace ABCdictNew
                         break;
                 }
                 text = sr.ReadLine();
-                listSt.Add(text);
+                if (text != null) listSt.Add(text);
                 while (text != null)
                 {
                     text = sr.ReadLine();
-                    listSt.Add(text);
+                    if (text != null) listSt.Add(text);
                 }
                 fileStream.Close();
                 sr.Close();
@@ -256,7 +261,16 @@ namespace ABCdictNew
 
             string sPath = Path.Combine(Application.StartupPath, sFilePathLg);
 
-            FileStream fileStream = new FileStream(sPath, FileMode.Open, FileAccess.Read, FileShare.Read);
+            FileStream fileStream;
+            try
+            {
+                fileStream = new FileStream(sPath, FileMode.Open, FileAccess.Read, FileShare.Read);
+            }
+            catch (IOException ex)
+            {
+                clPomocna.ExceptionPomocnaFC("nastavNovyJazykMenu \n ", ex);
+                return;
+            }
             StreamReader sr = new StreamReader(fileStream, Encoding.UTF8);
 
             string sPom, sNazevVeci;

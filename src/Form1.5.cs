@@ -24,7 +24,7 @@ namespace ABCdictNew
             int e1 = DateTimeClass.dateFC(0);
             if (fileTranslationName_G.Equals("Translation-noname"))
             {
-                SaveFileFC(fileTranslationName_G, richDolni);
+                SaveFileFC(ref fileTranslationName_G, richDolni);
             }
             else
             {
@@ -292,7 +292,7 @@ namespace ABCdictNew
                     if (richUp.SelectionFont != null)
                     {
                         richUp.SelectionFont = fd.Font;
-                        richUp.ForeColor = fd.Color;
+                        richUp.SelectionColor = fd.Color;
                     }
                     richUp.SelectedText = s;
                     richUp.SelectionStart = selczacatek;
@@ -320,7 +320,7 @@ namespace ABCdictNew
                         return true;
                     }
                     richDolni.SelectionFont = fd.Font;
-                    richDolni.ForeColor = fd.Color;
+                    richDolni.SelectionColor = fd.Color;
                 }
 
                 return true;
@@ -441,6 +441,7 @@ namespace ABCdictNew
                 saveOriginalToolStripMenuItem_Click(sender, e);
             }
             richUp.Clear();
+            _fileOriginalName = "Original-noname";
             Text = "Original Noname";
 
         }
@@ -451,6 +452,7 @@ namespace ABCdictNew
                 saveTranslationToolStripMenuItem_Click(sender, e);
             }
             richDolni.Clear();
+            fileTranslationName_G = "Translation-noname";
             Text = "Translation Noname";
 
         }
@@ -555,7 +557,7 @@ namespace ABCdictNew
         private string appendURL()
         {
             string strRetVal = "";
-            bool blnMatch = cboURL.Text.StartsWith("http://");
+            bool blnMatch = cboURL.Text.StartsWith("http://") || cboURL.Text.StartsWith("https://");
             if (blnMatch == false)
             {
                 System.Text.StringBuilder strRet = new System.Text.StringBuilder(25);
@@ -881,6 +883,8 @@ namespace ABCdictNew
 
                     }
 
+                    for (int i = panel2KlavesyVsechZnaku.Controls.Count - 1; i >= 0; i--)
+                        panel2KlavesyVsechZnaku.Controls[i].Dispose();
                     panel2KlavesyVsechZnaku.Controls.Clear();
                     int xX = 2; int yY = 2;
                     int iPismoZnaku = 0;
@@ -954,6 +958,8 @@ namespace ABCdictNew
                 System.IO.Stream resStream = wrs.GetResponseStream();
                 System.IO.StreamReader reader = new System.IO.StreamReader(resStream);
                 string sText = reader.ReadToEnd();
+                reader.Close();
+                wrs.Close();
                 int startIndex = 0;
                 int endIndex = 0;
                 string versionWeb1 = "";
@@ -969,9 +975,10 @@ namespace ABCdictNew
                 if (startIndex != -1 && endIndex != -1)
                 {
                     versionWeb1 = sText.Substring(startIndex + searchStr.Length, (endIndex - (startIndex + searchStr.Length)));
+                    Version versionWebV = new Version(versionWeb1.Trim());
                     versionWeb1 = versionWeb1.Trim(); versionWeb1 = versionWeb1.Replace(".", "");
                     versionWeb = Convert.ToInt32(versionWeb1);
-                    if (versionWeb > version1)
+                    if (versionWebV > version)
                     {
                         Uri oUri2 = new Uri("http://dictauthor.example/download/" + programName + "/changes.inc");
                         System.Net.WebRequest wrq2 = System.Net.WebRequest.Create(oUri2);
@@ -979,6 +986,8 @@ namespace ABCdictNew
                         System.IO.Stream resStream2 = wrs2.GetResponseStream();
                         System.IO.StreamReader reader2 = new System.IO.StreamReader(resStream2);
                         string sText2 = reader2.ReadToEnd();
+                        reader2.Close();
+                        wrs2.Close();
                         if (sText2.Length > 0)
                         {
                             sText2 = sText2.Replace("<br />", " "); sText2 = sText2.Replace("<br/>", " ");
@@ -1021,6 +1030,8 @@ namespace ABCdictNew
                 System.IO.Stream resStream = wrs.GetResponseStream();
                 System.IO.StreamReader reader = new System.IO.StreamReader(resStream);
                 string sText = reader.ReadToEnd();
+                reader.Close();
+                wrs.Close();
                 int startIndex = 0;
                 int endIndex = 0;
                 string s1 = "";

@@ -264,6 +264,7 @@ namespace ABCdictNew
                     bInstAribL = true;
                 }
             }
+            insFontColl.Dispose();
 
             Button buttonA = new System.Windows.Forms.Button();
             if (bInstAribL)

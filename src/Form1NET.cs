@@ -211,7 +211,7 @@ namespace ABCdictNew
                     string stMax = "";
                     foreach (string item in listFileWords)
                     {
-                        if (item.CompareTo(stScanWord) == 1)
+                        if (stScanWord != null && item.CompareTo(stScanWord) == 1)
                         {
                             richEntryCZ.Text = item.ToLower();
                             bLenght = true;
@@ -220,7 +220,7 @@ namespace ABCdictNew
                         }
                     }
 
-                    if (!bLenght) richEntryCZ.Text = stScanWord;
+                    if (!bLenght && stScanWord != null) richEntryCZ.Text = stScanWord;
 
                     ProgressOnEndFC(" ");
                     this.Activate();
@@ -647,7 +647,7 @@ namespace ABCdictNew
             {
                 //totalni zmena nahoru/totalni down ideme nakonec
                 fillTextBoxs(clp.gs_ListSortYourWords.Count - 6);
-                vScrollBar1.Value = clp.gs_ListSortYourWords.Count - 6;
+                vScrollBar1.Value = Math.Max(0, clp.gs_ListSortYourWords.Count - 6);
             }
             catch (Exception ex)
             {
@@ -790,7 +790,14 @@ namespace ABCdictNew
                         return;
                     }
 
-                    rich.Rtf = streamReader.ReadToEnd();
+                    try
+                    {
+                        rich.Rtf = streamReader.ReadToEnd();
+                    }
+                    catch (Exception ex)
+                    {
+                        System.Windows.Forms.MessageBox.Show(ex.Message + "\n\nCannot open " + openFileDialog1.FileName, "Open error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
                     streamReader.Close();
                     fileStream.Close();
 
@@ -814,7 +821,7 @@ namespace ABCdictNew
         }
 
         //<<<<<<<<<<<<<<<<<<<<< SAVE A SAVE AS file >>>>>>>>>>>>>>>>>>
-        private void SaveFileFC(string sFileName, RichTextBox rich)
+        private void SaveFileFC(ref string sFileName, RichTextBox rich)
         {
 
             SaveFileDialog saveFileDialog1 = new SaveFileDialog();
@@ -849,7 +856,7 @@ namespace ABCdictNew
         {
             if (_fileOriginalName.Equals("Original-noname"))
             {
-                SaveFileFC(_fileOriginalName, richUp);
+                SaveFileFC(ref _fileOriginalName, richUp);
             }
             else
             {

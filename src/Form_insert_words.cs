@@ -132,7 +132,7 @@ namespace ABCdictNew
                 {
                     labelAddWordsProcess.Text = "Process start";
                     string[] sSeparatorAndRows = richTextBox1.Text.Split('\n');
-                    if (sSeparatorAndRows.Length == 0)
+                    if (richTextBox1.Text.Trim().Length == 0)
                     {
                         MessageBox.Show("No rows with words in editor");
                     }

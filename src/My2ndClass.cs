@@ -1,6 +1,7 @@
 /*
- * Both classes open a new FormTranslation window with Show; MyThread does this on a named thread
- * started by its constructor, while My2ndClass does it on whichever thread calls MyThreadProc.
+ * Both classes open a new FormTranslation window; My2ndClass shows it on whichever thread calls
+ * MyThreadProc, while MyThread runs it on a named STA thread started by its constructor, with its
+ * own message loop until the window is closed.
  */
 using System.Threading;
 
@@ -32,13 +33,14 @@ namespace ABCdictNew
         {
             thrd = new Thread(new ThreadStart(this.run));
             thrd.Name = name;
+            thrd.SetApartmentState(ApartmentState.STA);
             thrd.Start();
         }
         // This is the entry point for thread execution. 
         void run()
         {
             FormTranslation fr = new FormTranslation();
-            fr.Show();
+            System.Windows.Forms.Application.Run(fr);
         }
     }
 }

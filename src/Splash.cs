@@ -36,6 +36,7 @@ namespace ABCdictNew
             {
                 timerZavri.Stop();
                 Close();
+                Dispose(); // Mono leaves Close without effect while a message or dialog window is open
             }
             catch (Exception ex)
             {

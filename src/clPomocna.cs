@@ -273,7 +273,7 @@ namespace ABCdictNew
         }
         public bool gs_bJeSlovnikTab
         {
-            get { return _bJeSlovnikTab = true; }
+            get { return _bJeSlovnikTab; }
             set { _bJeSlovnikTab = value; }
         }
         public bool gs_bUkoncenSlovnik
@@ -416,8 +416,9 @@ namespace ABCdictNew
         /// Reads a UTF-8 file into a list of its non-empty lines. Lines starting with '#' are
         /// dropped only while the counter i is below 100, and i counts every line, empty ones
         /// included, so a '#' line at position 100 or later is kept. That is enough to skip the
-        /// header written by UlozSeznam and zapis. On an error the dialog is shown and the lines
-        /// read so far are returned; the finally block closes the stream on both paths.
+        /// header written by UlozSeznam and zapis. An error goes on to the caller, whose catch shows
+        /// the dialog, so no part of a file is taken for all of it; the finally block closes the
+        /// stream on both paths.
         /// </summary>
         public static List<String> CteniPomociStreamReaderuOdKrizku(String sPathFile)
         {
@@ -447,15 +448,14 @@ namespace ABCdictNew
                 }
                 return listS;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                ExceptionPomocnaFC("CteniPomociStreamReaderu\n", ex);
+                throw; // the caller's catch shows the dialog, and a load stops before it saves anything
             }
             finally
             {
                 if (inzipStream != null) inzipStream.Close();
             }
-            return listS;
         }
         /// <summary>
         /// Culture-aware, case-insensitive order, the same comparison aproximaceFC and

@@ -42,8 +42,19 @@ namespace ABCdictNew.Tests
                 Assert.True(File.Exists(Path.Combine(sData, "czech-english-sorted.data")));
                 string first = Ui.Run(() => Ui.Rich(f, "richTextBox1").Text);
                 Assert.NotEqual("", first);
+                // the dictionary file gone since the menu was made: the error window, no sorted files
+                foreach (string s in Directory.GetFiles(sData, "*.data")) File.Delete(s);
+                File.Move(Path.Combine(sData, "english-czech.txt"), Path.Combine(sData, "english-czech.away"));
+                Ui.LoadDictionary(f);
+                Assert.Contains("english-czech.txt", Assert.Single(Ui.TakeMessages()));
+                Assert.Empty(Directory.GetFiles(sData, "*.data"));
             }
-            finally { Ui.Close(f); }
+            finally
+            {
+                if (File.Exists(Path.Combine(sData, "english-czech.away")))
+                    File.Move(Path.Combine(sData, "english-czech.away"), Path.Combine(sData, "english-czech.txt"));
+                Ui.Close(f);
+            }
         }
 
         [Fact]

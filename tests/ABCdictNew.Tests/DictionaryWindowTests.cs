@@ -366,6 +366,11 @@ namespace ABCdictNew.Tests
                     Ui.Call(f, "OnKeyDown", new KeyEventArgs(Keys.ShiftKey | Keys.Shift));
                     Ui.Call(f, "richZnaky_Click", tabulka.Controls[0x30], EventArgs.Empty);
                     Assert.Equal("\u0410", cz.Text);
+                    // another block: the last block's boxes are let go, not only taken out
+                    Control old = tabulka.Controls[0];
+                    combo.Text = "Basic Latin (0000 - 007F)";
+                    Assert.True(old.IsDisposed);
+                    Assert.Equal(" A", tabulka.Controls[0x41].Text);
                 });
             }
             finally { Ui.Close(f); }

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using static ABCdictNew.Tests.TranslationTests;
@@ -38,6 +39,18 @@ namespace ABCdictNew.Tests
             Ui.Run(() => { RichTextBox r = Ui.Rich(f, rich); if (bFocus) r.Focus(); r.SelectionLength = 0; r.Select(nStart, nLength); Application.DoEvents(); });
         }
 
+        /// <summary>The next file dialog (Mono's) gets the path typed in and Open or Save clicked.</summary>
+        static void ChooseFile(string sPath)
+        {
+            Ui.OnModal = fm =>
+            {
+                Ui.OnModal = null;
+                FileDialog d = Ui.Get<FileDialog>(fm, "owner");
+                Ui.Get<ComboBox>(d, "fileNameComboBox").Text = sPath;
+                typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(d, new object[] { null, EventArgs.Empty });
+            };
+        }
+
         static FontStyle Style(Form1 f, string rich, int nStart, int nLength)
         {
             Select(f, rich, nStart, nLength, false);
@@ -65,6 +78,12 @@ namespace ABCdictNew.Tests
             Select(f, "richDolni", 2, 0);
             Assert.Equal(sRtf, Title(f));
             Assert.Empty(Ui.TakeMessages());
+            // a .rtf file the RTF reader refuses: the open error, nothing escapes the handler
+            string sBad = TempFile("broken.rtf");
+            File.WriteAllText(sBad, "{\\rtf1 \\'zz}");
+            ChooseFile(sBad);
+            Click(f, "openOrginalToolStripMenuItem");
+            Assert.Equal(new[] { "Open error" }, Ui.TakeMessages().Select(m => m.Split('|')[0]).ToArray());
         });
 
         [Fact]
@@ -79,6 +98,12 @@ namespace ABCdictNew.Tests
             Set(f, "fileTranslationName_G", sTxt);
             Click(f, "newTranslationFileToolStripMenuItem");
             Assert.Equal(new[] { "pes", "", "Translation Noname" }, new[] { File.ReadAllText(sTxt), T(f, "richDolni"), Title(f) });
+            // ... and the new translation has no file yet: Save asks for a name (cancelled here)
+            string sAsked = null;
+            Ui.OnModal = fm => { sAsked = fm.Text; fm.DialogResult = DialogResult.Cancel; };
+            try { Click(f, "saveTranslationToolStripMenuItem"); }
+            finally { Ui.OnModal = null; }
+            Assert.Equal(new[] { "Save As", "pes" }, new[] { sAsked, File.ReadAllText(sTxt) });
             // Exit with both texts changed asks three questions (all answered No)
             Ui.Run(() => { Ui.Rich(f, "richUp").AppendText("s"); Ui.Rich(f, "richDolni").AppendText("psi"); });
             Click(f, "exitToolStripMenuItem");

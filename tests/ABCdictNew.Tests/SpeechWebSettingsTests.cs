@@ -322,6 +322,15 @@ namespace ABCdictNew.Tests
                     Assert.Contains(Ui.TakeMessages(), m => m.Contains(NotSelected));
                     Assert.StartsWith("[lang]\nenglish.po\n", SettingsText());
                 });
+                // settings naming a language file that is gone: the window opens all the same, with
+                // the error window
+                NoSettings(false);
+                File.WriteAllText(Settings, "[lang]\ngone.po\n");
+                OnNewForm(f =>
+                {
+                    Assert.Equal("File", Ui.Run(() => Item(f, "fileToolStripMenuItem").Text));
+                    Assert.Contains("gone.po", Assert.Single(Ui.TakeMessages()));
+                });
             }
             finally { NoSettings(); }
         }
@@ -345,8 +354,8 @@ namespace ABCdictNew.Tests
             });
         }
 
-        /// <summary>MyThread shows the window on its own thread, which ends at once: under Mono the
-        /// window stays open (never painted, no thread handles it) until another thread closes it.</summary>
+        /// <summary>MyThread runs the window on its own STA thread, whose message loop handles it
+        /// until it is closed; then the thread ends.</summary>
         [Fact]
         public void J31_My2ndClassAndMyThreadOpenATranslationWindow()
         {
@@ -358,15 +367,19 @@ namespace ABCdictNew.Tests
                 fr.Close();
             });
             MyThread t = new MyThread("translation");
-            Assert.True(t.thrd.Join(10000));
-            Assert.True(Ui.Run(() =>
+            FormTranslation fr2 = null;
+            for (int i = 0; i < 100 && fr2 == null; i++)
             {
-                FormTranslation fr = Application.OpenForms.OfType<FormTranslation>().Single();
-                bool b = fr.Visible;
-                fr.Close();
-                fr.Dispose();
-                return b && !Application.OpenForms.OfType<FormTranslation>().Any();
-            }));
+                Thread.Sleep(100);
+                fr2 = Application.OpenForms.OfType<FormTranslation>().FirstOrDefault();
+            }
+            Assert.Equal(ApartmentState.STA, t.thrd.GetApartmentState());
+            bool bVisible = false;
+            IAsyncResult r = fr2.BeginInvoke((MethodInvoker)delegate { bVisible = fr2.Visible; fr2.Close(); });
+            Assert.True(r.AsyncWaitHandle.WaitOne(10000));
+            Assert.True(bVisible);
+            Assert.True(t.thrd.Join(10000));
+            Assert.False(Ui.Run(() => Application.OpenForms.OfType<FormTranslation>().Any()));
         }
 
         // ------------------------------------------------------------------ rules and branches
@@ -436,8 +449,7 @@ namespace ABCdictNew.Tests
             });
         }
 
-        /// <summary>isNewVersionOnWeb with the web answering as given; a new proxy each time, as the
-        /// program leaves its responses open and so holds the connections to the last one.</summary>
+        /// <summary>isNewVersionOnWeb with the web answering as given, through a new stand-in web.</summary>
         static List<string> Check(Form1 f, Func<string, string> answer)
         {
             using (FakeWeb web = new FakeWeb { Answer = answer })

@@ -90,6 +90,7 @@ namespace ABCdictNew.Tests
                 Assert.Empty(Ui.TakeMessages());
                 Ui.Run(() => Ui.Call(f, "btnSpellCheck_Click", f, EventArgs.Empty));
                 Assert.Contains(Ui.TakeMessages(), m => m.Contains("Spell check finished"));
+                Assert.Equal("house", Ui.Run(() => Ui.Rich(f, "richEntryCZ").Text)); // the end puts no list word there
 
                 Ui.Run(() => Ui.Get<Button>(f, "btnEndSpell").PerformClick());
                 Assert.True(Ui.Run(() => Ui.Get<Panel>(f, "panel1").Visible && !Ui.Get<Panel>(f, "panelSpellCheck").Visible && Ui.Rich(f, "richTextBox1").Visible));
@@ -221,7 +222,8 @@ namespace ABCdictNew.Tests
             finally { Close(f); }
         }
 
-        /// <summary>A list of fewer than twelve words: the word boxes show its last six words.</summary>
+        /// <summary>A list of fewer than twelve words: the word boxes show its last six words; one of
+        /// fewer than six shows them all.</summary>
         [Fact]
         public void F3WithAShortListShowsItsLastWords()
         {
@@ -236,6 +238,12 @@ namespace ABCdictNew.Tests
                 Assert.Equal("11:Hnud", Selected(f));
                 Assert.Empty(Ui.TakeMessages());
                 Assert.Equal(new[] { "haus", "hund", "maus", "rad", "see", "zug" },
+                    Ui.Run(() => new[] { 2, 4, 6, 8, 10, 12 }.Select(i => Ui.Rich(f, "richTextBox" + i).Text).ToArray()));
+                File.WriteAllText(sList, "auto\nbahn\nder\n");
+                Click(f, "short.txt");
+                Check(f, "Aut", "btnSpellCheck_Click");
+                Assert.Empty(Ui.TakeMessages());
+                Assert.Equal(new[] { "auto", "bahn", "der", "", "", "" },
                     Ui.Run(() => new[] { 2, 4, 6, 8, 10, 12 }.Select(i => Ui.Rich(f, "richTextBox" + i).Text).ToArray()));
             }
             finally
