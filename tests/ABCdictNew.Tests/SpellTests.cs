@@ -230,6 +230,7 @@ namespace ABCdictNew.Tests
             string sList = Path.Combine(Ui.MainFolder, "spell", "short.txt");
             File.WriteAllText(sList, "auto\nbahn\nder\ndie\nhaus\nhund\nmaus\nrad\nsee\nzug\n");
             Form1 f = Ui.NewForm();
+            Func<string[]> words = () => Ui.Run(() => new[] { 2, 4, 6, 8, 10, 12 }.Select(i => Ui.Rich(f, "richTextBox" + i).Text).ToArray());
             try
             {
                 Click(f, "short.txt");
@@ -237,14 +238,12 @@ namespace ABCdictNew.Tests
                 Check(f, "Der KATZZE Hnud", "btnSpellCheck_Click");
                 Assert.Equal("11:Hnud", Selected(f));
                 Assert.Empty(Ui.TakeMessages());
-                Assert.Equal(new[] { "haus", "hund", "maus", "rad", "see", "zug" },
-                    Ui.Run(() => new[] { 2, 4, 6, 8, 10, 12 }.Select(i => Ui.Rich(f, "richTextBox" + i).Text).ToArray()));
+                Assert.Equal(new[] { "haus", "hund", "maus", "rad", "see", "zug" }, words());
                 File.WriteAllText(sList, "auto\nbahn\nder\n");
                 Click(f, "short.txt");
                 Check(f, "Aut", "btnSpellCheck_Click");
                 Assert.Empty(Ui.TakeMessages());
-                Assert.Equal(new[] { "auto", "bahn", "der", "", "", "" },
-                    Ui.Run(() => new[] { 2, 4, 6, 8, 10, 12 }.Select(i => Ui.Rich(f, "richTextBox" + i).Text).ToArray()));
+                Assert.Equal(new[] { "auto", "bahn", "der", "", "", "" }, words());
             }
             finally
             {
