@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -11,7 +12,8 @@ namespace ABCdictNew.Tests
     public class StartTests
     {
         /// <summary>The window list, less the windows (and the lines) of sBefore: the test host's own,
-        /// such as the splash of a window an earlier test made, still open.</summary>
+        /// such as the splash of a window an earlier test made, still open. The host holds thousands
+        /// of windows late in a run, so they are looked up by id in a set, not searched for in the text.</summary>
         static string Windows(string sBefore = "")
         {
             ProcessStartInfo psi = new ProcessStartInfo("xwininfo", "-root -tree") { UseShellExecute = false, RedirectStandardOutput = true };
@@ -19,9 +21,13 @@ namespace ABCdictNew.Tests
             {
                 string s = p.StandardOutput.ReadToEnd();
                 p.WaitForExit();
-                return string.Join("\n", s.Split('\n').Where(l => !sBefore.Contains(l.Trim().Split(' ')[0] + " ")));
+                HashSet<string> before = new HashSet<string>(sBefore.Split('\n').Select(Id));
+                return string.Join("\n", s.Split('\n').Where(l => !before.Contains(Id(l))));
             }
         }
+
+        /// <summary>The first word of an xwininfo line: the window id on a window's line.</summary>
+        static string Id(string sLine) { return sLine.Trim().Split(' ')[0]; }
 
         /// <summary>Starts the exe; gives the window lists seen while it starts and the last one.</summary>
         static string[] StartAndLook(string sBinDir, string sExpected)
