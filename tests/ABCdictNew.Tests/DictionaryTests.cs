@@ -5,7 +5,7 @@ using Xunit;
 
 namespace ABCdictNew.Tests
 {
-    /// <summary>J3-J6: the Dictionary menu, loading, looking up and browsing.</summary>
+    /// <summary>The Dictionary menu, loading, looking up and browsing.</summary>
     public class DictionaryTests
     {
         [Fact]

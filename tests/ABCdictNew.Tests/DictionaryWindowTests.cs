@@ -8,8 +8,8 @@ using Xunit;
 
 namespace ABCdictNew.Tests
 {
-    /// <summary>J7 full-text search, J9 Add word, J10 Form_insert_words, J11 the dictionary window,
-    /// J15 special characters.</summary>
+    /// <summary>Full-text search, Add word, Form_insert_words, the dictionary window,
+    /// special characters.</summary>
     public class DictionaryWindowTests
     {
         static readonly clPomocna clp = new clPomocna();
@@ -92,7 +92,7 @@ namespace ABCdictNew.Tests
         }
 
         [Fact]
-        public void J7_FullTextSearchListsEveryPairContainingTheEntry()
+        public void FullTextSearchListsEveryPairContainingTheEntry()
         {
             Form1 f = Ui.NewForm();
             try
@@ -125,7 +125,7 @@ namespace ABCdictNew.Tests
         }
 
         [Fact]
-        public void J9_AddWordPutsThePairAtItsSortedPlaceAndCancelAddsNothing()
+        public void AddWordPutsThePairAtItsSortedPlaceAndCancelAddsNothing()
         {
             Form1 f = Ui.NewForm();
             try
@@ -181,7 +181,7 @@ namespace ABCdictNew.Tests
         }
 
         [Fact]
-        public void J10_DatabaseMenuInsertsPairsIntoListsAndFiles()
+        public void DatabaseMenuInsertsPairsIntoListsAndFiles()
         {
             Form1 f = Ui.NewForm();
             try
@@ -259,7 +259,7 @@ namespace ABCdictNew.Tests
         }
 
         [Fact]
-        public void J11_DictionaryWindowPutsTheChosenWordIntoTheFocusedRowBox()
+        public void DictionaryWindowPutsTheChosenWordIntoTheFocusedRowBox()
         {
             Form1 f = Ui.NewForm();
             try
@@ -303,7 +303,7 @@ namespace ABCdictNew.Tests
         }
 
         [Fact]
-        public void J15_LetterButtonsAndSymbolsGoIntoTheBoxThatHadFocus()
+        public void LetterButtonsAndSymbolsGoIntoTheBoxThatHadFocus()
         {
             Form1 f = Ui.NewForm();
             try

@@ -9,7 +9,7 @@ using static ABCdictNew.Tests.TranslationTests;
 
 namespace ABCdictNew.Tests
 {
-    /// <summary>J17-J21: files, autosave, edit, format and view of the two editors.</summary>
+    /// <summary>Files, autosave, edit, format and view of the two editors.</summary>
     public class EditorTests
     {
         static string TempFile(string sName)

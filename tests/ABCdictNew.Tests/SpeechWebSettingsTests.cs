@@ -14,7 +14,7 @@ using Xunit;
 
 namespace ABCdictNew.Tests
 {
-    /// <summary>J2, J24-J29, J31: tray menu, speech, online dictionary tab, web links, version check,
+    /// <summary>Tray menu, speech, online dictionary tab, web links, version check,
     /// interface language, help and the translation window.</summary>
     public class SpeechWebSettingsTests
     {
@@ -129,7 +129,7 @@ namespace ABCdictNew.Tests
         // ------------------------------------------------------------------ one test per job
 
         [Fact]
-        public void J2_TrayMenuShowsTheWindowHidesItOnMinimizeAndAsksBeforeExit()
+        public void TrayMenuShowsTheWindowHidesItOnMinimizeAndAsksBeforeExit()
         {
             try
             {
@@ -159,7 +159,7 @@ namespace ABCdictNew.Tests
         }
 
         [Fact]
-        public void J24_F6F8TheContextItemAndF7SpeakTheUpperEditorsText()
+        public void F6F8TheContextItemAndF7SpeakTheUpperEditorsText()
         {
             OnNewForm(f =>
             {
@@ -183,7 +183,7 @@ namespace ABCdictNew.Tests
         }
 
         [Fact]
-        public void J25_OnlineTabOpensTheTypedHomeAndProgrammingAddresses()
+        public void OnlineTabOpensTheTypedHomeAndProgrammingAddresses()
         {
             OnNewForm(f =>
             {
@@ -221,7 +221,7 @@ namespace ABCdictNew.Tests
         /// version window and Open Spell folder then hand their address to xdg-open, here a script
         /// that writes them down.</summary>
         [Fact]
-        public void J26_WebLinksAndTheSpellFolderGoToTheDesktopsOpener()
+        public void WebLinksAndTheSpellFolderGoToTheDesktopsOpener()
         {
             string dir = Path.Combine(Path.GetTempPath(), "abcdict-browser"), log = Path.Combine(dir, "opened.txt");
             Directory.CreateDirectory(dir);
@@ -259,7 +259,7 @@ namespace ABCdictNew.Tests
         }
 
         [Fact]
-        public void J27_AutoCheckIsSavedAndTheStartReadsTheVersionPageQuietly()
+        public void AutoCheckIsSavedAndTheStartReadsTheVersionPageQuietly()
         {
             NoSettings();
             try
@@ -288,7 +288,7 @@ namespace ABCdictNew.Tests
         }
 
         [Fact]
-        public void J28_CzechRenamesTheInterfaceIsSavedAndComesUpAtTheNextStart()
+        public void CzechRenamesTheInterfaceIsSavedAndComesUpAtTheNextStart()
         {
             NoSettings();
             try
@@ -336,7 +336,7 @@ namespace ABCdictNew.Tests
         }
 
         [Fact]
-        public void J29_HelpOpensHelpRtfInTheHelpWindow()
+        public void HelpOpensHelpRtfInTheHelpWindow()
         {
             OnNewForm(f =>
             {
@@ -357,7 +357,7 @@ namespace ABCdictNew.Tests
         /// <summary>MyThread runs the window on its own STA thread, whose message loop handles it
         /// until it is closed; then the thread ends.</summary>
         [Fact]
-        public void J31_My2ndClassAndMyThreadOpenATranslationWindow()
+        public void My2ndClassAndMyThreadOpenATranslationWindow()
         {
             Ui.Run(() =>
             {

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace ABCdictNew.Tests
 {
-    /// <summary>J22, J23: the spell check from the word lists of spell/ (F3) and the check with
+    /// <summary>The spell check from the word lists of spell/ (F3) and the check with
     /// suggestions and abort.</summary>
     public class SpellTests
     {

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace ABCdictNew.Tests
 {
-    /// <summary>J1: the exe started as the README says, in its own process.</summary>
+    /// <summary>The exe started as the README says, in its own process.</summary>
     public class StartTests
     {
         /// <summary>The window list, less the windows (and the lines) of sBefore: the test host's own,

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace ABCdictNew.Tests
 {
-    /// <summary>J8, J12, J13, J14, J16: translating the upper editor into the lower one.</summary>
+    /// <summary>Translating the upper editor into the lower one.</summary>
     public class TranslationTests
     {
         const string Text2 = "The big, red dog.\n(House) is good!";
