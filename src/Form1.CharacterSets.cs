@@ -40,10 +40,6 @@ namespace ABCdictNew
 
         private static List<string> listFileWords = new List<string>();
 
-        //--- Delegates ---//
-
-        public delegate void KeyPressEventHandler(object sender, KeyPressEventArgs e);
-
         private struct structF
         {
             public Font font;

@@ -1083,7 +1083,7 @@ namespace ABCdictNew
         void refreshToolStripMenuItem1_Click(object sender, EventArgs e)
         {
             toolStripMenuItemDictionary.DropDownItems.Clear();
-            menuIemsFromDirFC(clp.gs_sPathMainFolder + clp.gs_sDataSlozka, toolStripMenuItemDictionary, this.imageListFlagsPNG);
+            menuItemsFromDirFC(clp.gs_sPathMainFolder + clp.gs_sDataSlozka, toolStripMenuItemDictionary, this.imageListFlagsPNG);
             //Pridani item refresh
             toolStripMenuItemDictionary.DropDownItems.Add(createToolStripMenuItemFC("Refresh"));
         }

@@ -19,9 +19,9 @@ namespace ABCdictNew
         private object _voiceObjekt = null;
         private SpVoiceClass _voice { get { return (SpVoiceClass)_voiceObjekt; } set { _voiceObjekt = value; } }
         private object empty = null;
-        private KeyEventHandler d;
-        private KeyEventHandler f;
-        private KeyPressEventHandler g;
+        private KeyEventHandler _keyDownHandlers;
+        private KeyEventHandler _keyUpHandlers;
+        private KeyPressEventHandler _keyPressHandlers;
         private structF strFormatSlova;
         private structF[] poleStructPred = new structF[0];
         private structF[] poleStructZa = new structF[0];
@@ -36,9 +36,9 @@ namespace ABCdictNew
                 KeyDown += new KeyEventHandler(MujKeyDownHandler);
                 KeyUp += new KeyEventHandler(MujKeyUpHandler);
                 KeyPress += new KeyPressEventHandler(MujKeyPressHandler);
-                base.KeyDown += d;
-                base.KeyUp += f;
-                base.KeyPress += new System.Windows.Forms.KeyPressEventHandler(g);
+                base.KeyDown += _keyDownHandlers;
+                base.KeyUp += _keyUpHandlers;
+                base.KeyPress += _keyPressHandlers;
                 naplnZnakoveSadyFC();
                 databazeToolStripMenuItem.DropDownItems.Add("Insert only one pair of words", null, delegate { new Form_insert_words(true).Show(); });
                 databazeToolStripMenuItem.DropDownItems.Add("Insert one or more pair of words", null, delegate { new Form_insert_words(false).Show(); });
@@ -161,7 +161,7 @@ namespace ABCdictNew
                 while ((sSlovo = ziskejSlovoZDolnihoRiche()) != null)
                 {
                     Application.DoEvents();
-                    if (FC()) break;
+                    if (isAbortedFC()) break;
                     m_fmProgress_G.nastavProgressFC(100 * _nStartLastG / Math.Max(1, richDolni.TextLength), sSlovo);
                     sSlovo = odeberNeznakyZeSlovaFC(sSlovo, ref _stPredInterpun, ref _stZaInterpun, ref richDolni);
                     if (sSlovo == null || sSlovo.Length < 2 || !CheckString(sSlovo)) continue;
@@ -179,7 +179,7 @@ namespace ABCdictNew
                     ShowAutoComplete();
                     return;
                 }
-                bool bPreruseno = FC();
+                bool bPreruseno = isAbortedFC();
                 m_fmProgress_G.Close();
                 if (!bPreruseno) MessageBox.Show("Spell check finished");
             }

@@ -27,8 +27,8 @@ namespace ABCdictNew
         private string _sCloseProgramMs = "Close this program?";
         private string _sNoCharsLeftEditMs = "No chars in left editbox";
         private string _sNoCharsRightEditMs = "No chars in right editbox";
-        private float[] _fArrSizeFont = { (float)8.25, (float)9, (float)9.75, (float)11.25, (float)12, (float)14.25, (float)15.75, (float)18, (float)20.25, (float)21.75, 
-            (float)24, (float)26.25, (float)27.75, (float)36, (float)48, (float)72 };
+        private float[] _fArrSizeFont = { 8.25f, 9, 9.75f, 11.25f, 12, 14.25f, 15.75f, 18, 20.25f, 21.75f, 
+            24, 26.25f, 27.75f, 36, 48, 72 };
         private NotifyIcon appIcon = new NotifyIcon();
 
         /* Create Menu for the Context Menu of the system tray icon. */
@@ -42,10 +42,8 @@ namespace ABCdictNew
         {
             try
             {
-                string dirCurrent = Environment.CurrentDirectory;
                 String strAppDir = AppDomain.CurrentDomain.BaseDirectory;
-                Icon appicon = new Icon(strAppDir + "\\transdict.ico");
-                appIcon.Icon = appicon;
+                appIcon.Icon = new Icon(strAppDir + "\\transdict.ico");
                 appIcon.Text = "ABC Transdict .NET";
                 appIcon.DoubleClick += new System.EventHandler(restoreToolStripMenuItem_Click);
 
@@ -74,12 +72,10 @@ namespace ABCdictNew
                 //naplneni toolStripComboBox combo fonty toolComboFontSize
                 toolComboFontSize.Items.Clear();
                 int nCelaCast;
-                float fSize;
-                foreach (float fValue in _fArrSizeFont)
+                foreach (float fSize in _fArrSizeFont)
                 {
-                    fSize = (float)fValue;
                     nCelaCast = (int)fSize;
-                    if(fSize % 1 == (float)0.75) nCelaCast++; 
+                    if(fSize % 1 == 0.75f) nCelaCast++; 
                     toolComboFontSize.Items.Add(nCelaCast.ToString());
                 }
             }
@@ -160,18 +156,18 @@ namespace ABCdictNew
         #region events and hendlers
         public event KeyEventHandler KeyDown
         {
-            add { d += value; }
-            remove { d -= value; }
+            add { _keyDownHandlers += value; }
+            remove { _keyDownHandlers -= value; }
         }
         public event KeyEventHandler KeyUp
         {
-            add { f += value; }
-            remove { f -= value; }
+            add { _keyUpHandlers += value; }
+            remove { _keyUpHandlers -= value; }
         }
         public event KeyPressEventHandler KeyPress
         {
-            add { g += value; }
-            remove { g -= value; }
+            add { _keyPressHandlers += value; }
+            remove { _keyPressHandlers -= value; }
         }
 
         public void Form1_Resize(object sender, EventArgs e)
@@ -204,7 +200,7 @@ namespace ABCdictNew
             }
         }
 
-        internal static bool FC()
+        internal static bool isAbortedFC()
         {
             return _bAbort;
         }
@@ -216,7 +212,7 @@ namespace ABCdictNew
 
         private void MujKeyDownHandler(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue.Equals(115))//F4
+            if (e.KeyValue.Equals((int)Keys.F4))
             {
                 clp.gs_bF4pressed = true;
                 btnNextWord_Click(sender, e);
@@ -230,25 +226,25 @@ namespace ABCdictNew
             {
                 _bShiftUpiRich = false;
             }
-            if (e.KeyValue.Equals(114))//F3
+            if (e.KeyValue.Equals((int)Keys.F3))
             {
                 getCheckBoxStateFC();
                 KontrolaPravopisuFC();
             }
-            if (e.KeyValue.Equals(116))//F5
+            if (e.KeyValue.Equals((int)Keys.F5))
             {
                 toolStripBtnTranslateRow_Click(sender, e);
 
             }
-            if (e.KeyValue.Equals(117))//F6 
+            if (e.KeyValue.Equals((int)Keys.F6))
             {
                 toolStripBtnTTS_Click(sender, e);
             }
-            if (e.KeyValue.Equals(118))//F7 
+            if (e.KeyValue.Equals((int)Keys.F7))
             {
                 translateWordWithVoiceF7ToolStripMenuItem_Click(sender, e);
             }
-            if (e.KeyValue.Equals(119))//F8 
+            if (e.KeyValue.Equals((int)Keys.F8))
             {
                 replySelectedWordToVoicToolStripMenuItem_Click(sender, e);
             }
@@ -333,7 +329,6 @@ namespace ABCdictNew
                 sPredSlovem = sZaSlovem = "";
                 if (sSlovo == null) return null;
                 string s1 = sSlovo;
-                int ii = sSlovo.Length;
                 while (s1.Length > 0 && !char.IsLetter(s1[0]) && !char.IsDigit(s1[0]))
                 {
                     sPredSlovem += s1[0];
@@ -386,7 +381,7 @@ namespace ABCdictNew
         public string ziskejSlovoZDolnihoRiche()
         {
             string sHodnota = richDolni.Text;
-            _nStartG = richDolni.SelectionStart + richDolni.SelectionLength;;
+            _nStartG = richDolni.SelectionStart + richDolni.SelectionLength;
             _nStartLastG = _nStartG;
             if (_nStartG + 1 < sHodnota.Length)
             {
@@ -466,8 +461,8 @@ namespace ABCdictNew
         Regex _wwwRegex = new Regex(@"www.\w+\.\w+");
         Regex _letterRegex = new Regex(@"\D", RegexOptions.Compiled);
         Regex _upperRegex = new Regex(@"[^A-Z]", RegexOptions.Compiled);
-        Regex _wordEx = new Regex(@"\b[A-Za-z0-9_'Ŕ-˙]+\b", RegexOptions.Compiled);
-        private IEHwd o = new IEHwd();        
+        Regex _wordEx = new Regex(@"\b[A-Za-z0-9_'À-ÿ]+\b", RegexOptions.Compiled);
+        private IEHwd _ieHwd = new IEHwd();        
         int counter_G = 0;
         private bool _ignoreAllCapsWords = true;
         private bool _ignoreHtml = true;
@@ -548,15 +543,15 @@ namespace ABCdictNew
                 TraceWriter.TraceMoje(1, " end fillEditsFromList: {0}", "");
 
                 strFormatSlova.font = richUp.SelectionFont;
-                Boolean bUni = IsUnicodeFontOnPC();
-                strFormatSlova.ss = ("");
+                IsUnicodeFontOnPC();
+                strFormatSlova.ss = "";
                 strFormatSlova.color = richUp.SelectionColor;
                 strFormatSlova.colorBack = richUp.SelectionBackColor;
                 TraceWriter.TraceMoje(1, " end strFormat: {0}", "");
                 
                 TraceWriter.TraceMoje(1, " end m_AsyncWorker_G: {0}", "");
 
-                menuIemsFromDirFC(clp.gs_sPathMainFolder +  clp.gs_sDataSlozka, toolStripMenuItemDictionary, imageListFlagsPNG);
+                menuItemsFromDirFC(clp.gs_sPathMainFolder +  clp.gs_sDataSlozka, toolStripMenuItemDictionary, imageListFlagsPNG);
                 TraceWriter.TraceMoje(1, " end menuItemsFromDirFC: {0}", "");
 
             }
@@ -568,7 +563,7 @@ namespace ABCdictNew
         #endregion konstruktor
 
         //spousteni slovniku a dalsich programu
-        public void menuIemsFromDirFC(string sPath, ToolStripMenuItem toolStripMenuItem, ImageList imageListFlagsPNG)
+        public void menuItemsFromDirFC(string sPath, ToolStripMenuItem toolStripMenuItem, ImageList imageListFlagsPNG)
         {
             try
             {

@@ -20,7 +20,6 @@ namespace ABCdictNew
         void SetAutoCompleteLocation(bool moveHorizontly, ref FormWordCheck mAutoCompleteForm)
         {
             Point xPointSelections = richDolni.GetPositionFromCharIndex(richDolni.SelectionStart);
-            Point xPointLocationRD = richDolni.Location;
             // vzdalenost dolniho editoru od vrchu formulare (menu, listy, zalozky a vrchni splitter nad nim)
             int yDisForm = this.PointToClient(richDolni.PointToScreen(Point.Empty)).Y;
 
@@ -207,20 +206,18 @@ namespace ABCdictNew
                     }
                     #endregion
 
-                    bool bLenght = false;
-                    string stMax = "";
+                    bool bNalezeno = false;
                     foreach (string item in listFileWords)
                     {
                         if (stScanWord != null && item.CompareTo(stScanWord) == 1)
                         {
                             richEntryCZ.Text = item.ToLower();
-                            bLenght = true;
-                            stMax = item;
+                            bNalezeno = true;
                             break;
                         }
                     }
 
-                    if (!bLenght && stScanWord != null) richEntryCZ.Text = stScanWord;
+                    if (!bNalezeno && stScanWord != null) richEntryCZ.Text = stScanWord;
 
                     ProgressOnEndFC(" ");
                     this.Activate();
@@ -497,7 +494,7 @@ namespace ABCdictNew
         }
         private bool IsUnicodeFontOnPC()
         {
-            bool b = false;// pri nenalezeni vrati false
+            bool bNalezen = false;// pri nenalezeni vrati false
 
             toolStripComboBoxFontNames.Items.Clear();
 
@@ -510,10 +507,10 @@ namespace ABCdictNew
                 if (font.Name.Equals("Arial Unicode MS"))
                 {
                     clp.gs_FontUnicode = new Font("Arial Unicode MS", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-                    b = true;// je nainstalovany v TYPE WINDOWS COMBOBOXU
+                    bNalezen = true;// je nainstalovany v TYPE WINDOWS COMBOBOXU
                 }
             }
-            return b;
+            return bNalezen;
         }
         private void toolStripBtnTTS_Click(object sender, System.EventArgs e)// TEXT TO SPEACH SAYD
         {
@@ -536,15 +533,13 @@ namespace ABCdictNew
                 {
                     string sCeleSlovo = richUp.Text;
                     string sVyber = "";
-                    string sSelekce;
                     int nIndexPuvodni = richUp.SelectionStart + richUp.SelectionLength;
                     if (nIndexPuvodni == sCeleSlovo.Length)
                     {
                         System.Windows.Forms.MessageBox.Show("Isn't text for translation in upper editor");
                         return;
                     }
-                    int nMezerax = -1;
-                    nMezerax = sCeleSlovo.LastIndexOf(' ', nIndexPuvodni);
+                    int nMezerax = sCeleSlovo.LastIndexOf(' ', nIndexPuvodni);
                     int nMezery = sCeleSlovo.IndexOf(' ', nMezerax + 1);
 
                     if (nMezerax != -1 && nMezery != -1)
@@ -568,9 +563,8 @@ namespace ABCdictNew
                         nIndexPuvodni = nMezerax;
                     }
 
-                    sSelekce = sVyber;
                     richUp.SelectionStart = nIndexPuvodni;
-                    richUp.SelectionLength = sSelekce.Length;
+                    richUp.SelectionLength = sVyber.Length;
 
                     if (richUp.SelectedText.Length > 0)
                     {
@@ -626,7 +620,7 @@ namespace ABCdictNew
         private void leftRichesOnDictionary_Click(object sender, System.EventArgs e)//levyzrakvaterecko
         {
             fcDolniEditVloz(((RichTextBox)sender).Text);
-            //текущий rich текст в конец нижнего текст бокса
+            //text klepnuteho boxu do dolniho editoru
             richUp.Focus();
         }
         private void rightRichesOnDictionary_Click(object sender, System.EventArgs e)//pravyznakvaterecko

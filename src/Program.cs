@@ -39,16 +39,16 @@ namespace ABCdictNew
 
                 // Only files directly in the base directory are listed, not subdirectories. On an
                 // error the list comes back empty.
-                List<string> LSlozky = GetDirectoryFileToList(AppDomain.CurrentDomain.BaseDirectory);
+                List<string> LSoubory = GetDirectoryFileToList(AppDomain.CurrentDomain.BaseDirectory);
 
                 TraceWriter.TraceMoje(1, "end  LIST: {0}", "OK");
 
                 // The message does not stop startup. With an empty list every flag stays false, so
                 // the first check below returns.
-                if (LSlozky.Count == 0)
+                if (LSoubory.Count == 0)
                     MessageBox.Show("Empty path");
 
-                foreach (string s in LSlozky)
+                foreach (string s in LSoubory)
                 {
                     // Equals is ordinal and case-sensitive, so a file differing only in letter
                     // case does not count.
@@ -122,7 +122,7 @@ namespace ABCdictNew
         public static List<string> GetDirectoryFileToList(string sPath)
         {
 
-            List<string> listSlozky = new List<string>();
+            List<string> listSouboru = new List<string>();
 
             try
             {
@@ -132,10 +132,10 @@ namespace ABCdictNew
 
                 foreach (var FileInfoObject in FileInfoArray)
                 {
-                    listSlozky.Add(FileInfoObject.Name);
+                    listSouboru.Add(FileInfoObject.Name);
                 }
 
-                return listSlozky;
+                return listSouboru;
 
             }
             catch (Exception ex)
@@ -145,7 +145,7 @@ namespace ABCdictNew
                 System.Windows.Forms.MessageBox.Show("Error: Kontrola dll v slozce ABC Transdict-bin: \n" + sPath + "\n" + ex.ToString());
             }
 
-            return listSlozky;
+            return listSouboru;
 
         }
 
