@@ -21,7 +21,7 @@ namespace ABCdictNew
         void saveTranslationToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ProgressOnStartFC("Save translation", 5);
-            int e1 = DateTimeClass.dateFC(0);
+            DateTimeClass.dateFC(0);
             if (fileTranslationName_G.Equals("Translation-noname"))
             {
                 SaveFileFC(ref fileTranslationName_G, richDolni);
@@ -40,7 +40,7 @@ namespace ABCdictNew
             SaveFileDialog dig = new SaveFileDialog();
             if (_fileOriginalName.Length > 0)
             {
-                dig.FileName = _fileOriginalName.ToString();
+                dig.FileName = _fileOriginalName;
             }
             else
             {
@@ -78,7 +78,7 @@ namespace ABCdictNew
 
             if (fileTranslationName_G.Length > 0)
             {
-                dig.FileName = fileTranslationName_G.ToString();
+                dig.FileName = fileTranslationName_G;
             }
             else
             {
@@ -262,16 +262,16 @@ namespace ABCdictNew
                 return;
             ChangeFont(fontDialog1);
         }
-        void ApplyFont(Object o, EventArgs ea)
+        void ApplyFont(object sender, EventArgs e)
         {
-            ChangeFont((FontDialog)o);
+            ChangeFont((FontDialog)sender);
         }
         bool ChangeFont(FontDialog fd)
         {
             try
             {
-                int selczacatek,
-                selnumber;
+                int nSelZacatek,
+                nSelDelka;
                 string s;
                 if (richUp.Focused)
                 {
@@ -285,18 +285,17 @@ namespace ABCdictNew
                         richUp.ForeColor = fd.Color;
                         return true;
                     }
-                    selczacatek = richUp.SelectionStart;
-                    selnumber = richUp.SelectionLength;
+                    nSelZacatek = richUp.SelectionStart;
+                    nSelDelka = richUp.SelectionLength;
                     s = richUp.SelectedText;
-                    richUp.SelectedText.Remove(0, selnumber);
                     if (richUp.SelectionFont != null)
                     {
                         richUp.SelectionFont = fd.Font;
                         richUp.SelectionColor = fd.Color;
                     }
                     richUp.SelectedText = s;
-                    richUp.SelectionStart = selczacatek;
-                    richUp.SelectionLength = selnumber;
+                    richUp.SelectionStart = nSelZacatek;
+                    richUp.SelectionLength = nSelDelka;
 
                 }
                 else
@@ -312,9 +311,6 @@ namespace ABCdictNew
                         richDolni.ForeColor = fd.Color;
                         return true;
                     }
-                    selczacatek = richDolni.SelectionStart;
-                    selnumber = richDolni.SelectionLength;
-                    s = richDolni.SelectedText;
                     if (richDolni.SelectionFont == null)
                     {
                         return true;
@@ -348,8 +344,8 @@ namespace ABCdictNew
         }
         void richZnaky_Click(object sender, EventArgs e)
         {
-            RichTextBox b = (RichTextBox)sender;
-            string s = b.Text.Substring(1); // the box shows " " + its character (createRichsFC)
+            RichTextBox rich = (RichTextBox)sender;
+            string s = rich.Text.Substring(1); // the box shows " " + its character (createRichsFC)
             if (_bShiftUpiRich)
                 fcVlozCiziZnakDoRichEditu(s.ToUpper());
             else
@@ -361,14 +357,14 @@ namespace ABCdictNew
         //zoomy v main
         void toolStripMenuItem2_Zoom_Click(object sender, EventArgs e)
         {
-            ToolStripMenuItem b = (ToolStripMenuItem)sender;
-            string number = b.Text;
+            ToolStripMenuItem item = (ToolStripMenuItem)sender;
+            string number = item.Text;
             number = number.Trim(new Char[] { '%' });
             float fZoom;
             fZoom = Convert.ToSingle(number);
             richUp.ZoomFactor = fZoom / 100;
             richDolni.ZoomFactor = fZoom / 100;
-            toolStripDropDownButtonZoom.Text = b.Text;
+            toolStripDropDownButtonZoom.Text = item.Text;
         }
 
         #endregion
@@ -396,24 +392,23 @@ namespace ABCdictNew
                     if (rich.SelectionFont == null) return;
 
                     Font curFont = rich.SelectionFont;
-                    int ix2 = 0;
+                    int ix = 0;
                     _bNejdiDoRichUpSelectionChanged = true; // the box only follows the selection: its handler must not set the font again
                     foreach (string k in toolStripComboBoxFontNames.Items)
                     {
                         if (k.Equals(curFont.FontFamily.Name))
                         {
-                            toolStripComboBoxFontNames.SelectedIndex = ix2;
+                            toolStripComboBoxFontNames.SelectedIndex = ix;
 
                             int j = 0;
-                            foreach (float s in _fArrSizeFont)
+                            foreach (float flt in _fArrSizeFont)
                             {
-                                float flt = (float)s;
                                 if (flt.Equals(curFont.Size) || flt.Equals(curFont.Size + .25f) || flt.Equals(curFont.Size - .25f))
                                     toolComboFontSize.SelectedIndex = j;
                                 j++;
                             }
                         }
-                        ix2++;
+                        ix++;
                     }
                     _bNejdiDoRichUpSelectionChanged = false;
 
@@ -546,7 +541,7 @@ namespace ABCdictNew
             if (intIndex == -1)
             {
                 //we could not find an exact match - add the new URL to our combobox's Items collections
-                cboURL.Items.Add((object)strURL);
+                cboURL.Items.Add(strURL);
             }
             else
             {
@@ -591,8 +586,8 @@ namespace ABCdictNew
         //tabControla prepise vstupni adresu
         void tabControl1_Click(object sender, EventArgs e)
         {
-            TabControl b = (TabControl)sender;
-            string tabText = b.SelectedTab.Text;
+            TabControl tabControl = (TabControl)sender;
+            string tabText = tabControl.SelectedTab.Text;
 
             if (tabText.Equals("Online Dictionary"))
             {
@@ -826,9 +821,7 @@ namespace ABCdictNew
 
         void toolStripButtonInsertTime_Click(object sender, EventArgs e)
         {
-            DateTime datCas;
-            datCas = new DateTime();
-            datCas = System.DateTime.Now;
+            DateTime datCas = System.DateTime.Now;
             if (richUp.Focused)
                 richUp.SelectedText = datCas.ToString();
             else
@@ -858,14 +851,14 @@ namespace ABCdictNew
         {
             try
             {
-                ComboBox s1 = (ComboBox)sender;
-                string ss1 = s1.Text;
+                ComboBox combo = (ComboBox)sender;
+                string sText = combo.Text;
 
                 int iHex = 0;
                 int iHexNahoru = 0;
-                if (ss1.Length > 0)
+                if (sText.Length > 0)
                 {
-                    string[] ssArrTot = ss1.Split('(');
+                    string[] ssArrTot = sText.Split('(');
                     if (ssArrTot.Length < 2) return;
                     string[] ssArrOrezane = ssArrTot[1].Split(')');
                     if (ssArrOrezane.Length < 2) return;
@@ -887,12 +880,11 @@ namespace ABCdictNew
                         panel2KlavesyVsechZnaku.Controls[i].Dispose();
                     panel2KlavesyVsechZnaku.Controls.Clear();
                     int xX = 2; int yY = 2;
-                    int iPismoZnaku = 0;
-                    iPismoZnaku = iHex;
+                    int iPismoZnaku = iHex;
 
                     //budu postupne vypisovat
 
-                    for (int iveskylabel = 0; iveskylabel < 24; iveskylabel++)
+                    for (int iRadek = 0; iRadek < 24; iRadek++)
                     {
                         for (int j = 0; j < 13; j++)
                         {//vykresleni do panelu
@@ -945,8 +937,7 @@ namespace ABCdictNew
             try
             {
                 Version version = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version;
-                String programName = System.Reflection.Assembly.GetExecutingAssembly().GetName().Name;
-                programName = "transdict";
+                String programName = "transdict";
                 string s1 = version.ToString();
                 s1 = s1.Replace(".", "");
                 int version1 = Convert.ToInt32(s1);
@@ -1013,9 +1004,8 @@ namespace ABCdictNew
 
                 }
             }
-            catch (System.Net.WebException ex)
+            catch (System.Net.WebException)
             {
-                string str11 = ex.ToString();
             }
         }
 
