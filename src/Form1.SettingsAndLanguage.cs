@@ -38,7 +38,6 @@ namespace ABCdictNew
 
         private void NactiSettingsFC()
         {
-            string sPathEXE = clp.gs_sPathMainFolder;
             //protoze je mozna EXE v jine slozce, paklize je PortableAPP             
 
             _listOfLangFile = GetDirectoryFileToList(clp.gs_sPathMainFolder + "\\lang");
@@ -146,8 +145,7 @@ namespace ABCdictNew
                 if (!dirInfo.Exists) dirInfo.Create();
 
                 fs = new FileStream(lPath, FileMode.Create);
-                Encoding utf8 = Encoding.UTF8;
-                StreamWriter w = new StreamWriter(fs, utf8);
+                StreamWriter w = new StreamWriter(fs, Encoding.UTF8);
 
                 foreach (string s in list)
                 {
@@ -256,8 +254,6 @@ namespace ABCdictNew
                 }
                 ipol++;
             }
-
-            string userPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "NetSpell");
 
             string sPath = Path.Combine(Application.StartupPath, sFilePathLg);
 
@@ -757,10 +753,8 @@ namespace ABCdictNew
             fileStream.Close();
         }
 
-        private string VyberZ_msgstrFC(string ss)
+        private string VyberZ_msgstrFC(string sPom)
         {
-            string sPom = ss;
-
             int i1 = sPom.IndexOf('"');
             int i2 = sPom.IndexOf('"', i1 + 1);
 
