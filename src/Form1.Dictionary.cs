@@ -332,7 +332,6 @@ namespace ABCdictNew
             KeyValuePair<string, string> newItem = new KeyValuePair<string, string>(data.FirstName, data.LastName);
             int i = 0;
             string s = newItem.Key;
-            int c = s.CompareTo(data.LastName);
             int iCompareResult = 1;
             while (iCompareResult != -1 && (clp.gs_ListSortStrangeWords.Count > i))
             {
@@ -537,10 +536,7 @@ namespace ABCdictNew
         {
             try
             {
-                string sPath = System.AppDomain.CurrentDomain.BaseDirectory;
-                string sPath2 = System.Environment.CurrentDirectory;
-
-                sPath = root;
+                string sPath = root;
                 lbDictionary.Text = getNameFromPathFC(sPath);
                 lbDictionary.Text = clp.gs_sLastDicty;
 
@@ -562,9 +558,8 @@ namespace ABCdictNew
                                 panel2LevyPanelZnaku.Controls.Clear();
                                 foreach (string[] item2 in clp.gs_ListPoliZnakuStatuStArr)
                                 {
-                                    string[] polesItem = item2;
-                                    if (polesItem[0].Equals(source[0]))
-                                        addButtonsToPanelFC(polesItem, panel2LevyPanelZnaku);
+                                    if (item2[0].Equals(source[0]))
+                                        addButtonsToPanelFC(item2, panel2LevyPanelZnaku);
                                 }
                                 pictureBoxFirstFlag.BackgroundImage = imageListFlagsPNG.Images[i];
                                 toolStripButtonStrangeFlagLangSelect.Image = imageListFlagsPNG.Images[i];
@@ -589,9 +584,8 @@ namespace ABCdictNew
                                 panel2PravyPanelZnaku.Controls.Clear();
                                 foreach (string[] item2 in clp.gs_ListPoliZnakuStatuStArr)
                                 {
-                                    string[] polesItem = item2;
-                                    if (polesItem[0].Equals(source[0]))
-                                        addButtonsToPanelFC(polesItem, panel2PravyPanelZnaku);
+                                    if (item2[0].Equals(source[0]))
+                                        addButtonsToPanelFC(item2, panel2PravyPanelZnaku);
                                 }
                                 pictureBoxSecondFlag.BackgroundImage = imageListFlagsPNG.Images[i];
                                 toolStripButtonOurFlagLanguageSelect.Image = imageListFlagsPNG.Images[i];
@@ -644,7 +638,7 @@ namespace ABCdictNew
         /// <param name="e">EventArgs</param>
         private void txtbVstupNas_TextChanged(object sender, EventArgs e)
         {
-            //Søk i your base
+            //search in your base
             bool bSave = clp.gs_bPrekladDoCestiny;
             clp.gs_bPrekladDoCestiny = true;
             if (!bKontrolaPravopisu_G)
@@ -666,7 +660,7 @@ namespace ABCdictNew
         /// <param name="e">EventArgs</param>
         private void txbEnterENG_TextChanged(object sender, EventArgs e)
         {
-            //Søk i strange base
+            //search in strange base
             bool bSave = clp.gs_bPrekladDoCestiny;
             clp.gs_bPrekladDoCestiny = false;
             if (!bKontrolaPravopisu_G)
@@ -732,7 +726,6 @@ namespace ABCdictNew
                 while (listFc.Count > i)
                 {
                     fw = listFc[i].Key.ToLower();
-                    s.ToLower();
 
                     if (fw.Contains(s))
                     {
@@ -749,7 +742,6 @@ namespace ABCdictNew
                 while (listFc.Count > i)
                 {
                     fw = listFc[i].Value.ToLower();
-                    s.ToLower();
 
                     if (fw.Contains(s))
                     {
@@ -768,18 +760,18 @@ namespace ABCdictNew
         /// <param name="e">MouseEventArgs - event</param>
         protected override void OnMouseWheel(MouseEventArgs e)
         {
-            bool nToUp = (e.Delta > 0);  //1 mouse up, 0 mouse down
+            bool bToUp = (e.Delta > 0);  //1 mouse up, 0 mouse down
             //limitation - upper record
-            if (nIndexMain == 0 && nToUp)
+            if (nIndexMain == 0 && bToUp)
                 return;
 
             //Scrolling
-            if (nIndexMain > 0 && nToUp)
+            if (nIndexMain > 0 && bToUp)
             {
                 fillTextBoxs(nIndexMain - 1);
             }
             //Limitation - bottom end
-            if (!nToUp)
+            if (!bToUp)
             {
                 if ((bKontrolaPravopisu_G ? listFileWords.Count : clp.gs_ListSortYourWords.Count) > nIndexMain + 6)
                 {
@@ -922,9 +914,7 @@ namespace ABCdictNew
         {
             try
             {
-                string currentDirectory = currentDirectoryValue;
-                DirectoryInfo folderInfo = new DirectoryInfo(currentDirectory);
-                DirectoryInfo[] directories = folderInfo.GetDirectories();
+                DirectoryInfo folderInfo = new DirectoryInfo(currentDirectoryValue);
                 FileInfo[] files = folderInfo.GetFiles();
                 foreach (FileInfo file in files)
                 {
@@ -962,7 +952,7 @@ namespace ABCdictNew
                 LoadFilesInDirectory(folderInfo.Parent.FullName + "\\spell", ref listWordsFC);
             foreach (string element in listWordsFC)
             {
-                if(!element.ToString().Equals("CtiMne.txt")&& !element.ToString().Equals("ReadMe.txt"))
+                if(!element.Equals("CtiMne.txt")&& !element.Equals("ReadMe.txt"))
                     toolStripDropDownButtonCheckSpell.DropDown.Items.Add(element);
             }
             toolStripDropDownButtonCheckSpell.DropDown.Items.Add("Get spell-check dictionaries from PSPad home site");

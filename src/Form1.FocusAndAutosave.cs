@@ -104,10 +104,10 @@ namespace ABCdictNew
             try
             {
                 stVrat = "";
-                int nPosSpace = str.LastIndexOf('\\');
-                if (nPosSpace != -1 && str.Length > 1)
+                int nPosBackslash = str.LastIndexOf('\\');
+                if (nPosBackslash != -1 && str.Length > 1)
                 {
-                    stVrat = str.Substring(nPosSpace + 1, str.Length - (nPosSpace + 1));
+                    stVrat = str.Substring(nPosBackslash + 1, str.Length - (nPosBackslash + 1));
                 }
                 return stVrat;
             }

@@ -85,7 +85,7 @@ namespace ABCdictNew
                 for (int i = 0; i < 100; i++)
                 {
                     toolStripProgressBar1.Value = i;
-                };
+                }
                 toolStripProgressBar1.Value = 100;
                 toolStripProgressBar1.Style = ProgressBarStyle.Continuous;
                 toolStripProgressBar1.Value = 0;

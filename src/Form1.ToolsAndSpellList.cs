@@ -10,7 +10,6 @@ namespace ABCdictNew
     {
         private void btnOnlyDictionary_Click(object sender, System.EventArgs e)
         {
-            bool bAutoSize = this.AutoSize;
             ptLastLocacionSpliDictionary = splitContDictionary.Location;
             if (!_bOnlyDicitonary)
             {
@@ -118,8 +117,7 @@ namespace ABCdictNew
         {
             try
             {
-                string stFind = "";
-                stFind = richDolni.SelectedText;
+                string stFind = richDolni.SelectedText;
                 if (stFind.Length > 0)
                 {
                     string stSpace = "";
@@ -194,7 +192,6 @@ namespace ABCdictNew
             if (!_bMouseSonar) return;
             Point pt = new Point(e.X, e.Y);
             int nsIndex = richUp.GetCharIndexFromPosition(pt);
-            int nnLineIndex = richUp.GetLineFromCharIndex(nsIndex);
 
             int nSpaceLast = 0;
             int nSpaceNext = 0;
@@ -275,7 +272,6 @@ namespace ABCdictNew
                 }
                 if (clp.gs_bNewSymbol && _bTranslateRowsG)
                 {
-                    int i = 0;
                     foreach (TextBox tl in textboxyVystupArr)
                     {
                         if (tl.Focused)
@@ -284,7 +280,6 @@ namespace ABCdictNew
                             clp.gs_bNewSymbol = false;
                             break;
                         }
-                        i++;
                     }
                 }
                 if (clp.gs_bUkoncenSlovnik)
@@ -294,7 +289,6 @@ namespace ABCdictNew
                     {
                         if (tl.Focused)
                         {
-                            textBoxSet = new TextBox();
                             textBoxSet = (TextBox)textboxyVystupArr[i];
                             textBoxSet.Text = clp.gs_sSlovoZeSlovniku;
                             break;
@@ -399,22 +393,22 @@ namespace ABCdictNew
                 }
                 if (sNameSpellDict_G.Equals("Refresh"))
                 {
-                    List<string> l_sFullFileNameList = new List<string>();
+                    List<string> l_sFileNameList = new List<string>();
                     string s1= clp.gs_sPathMainFolder;
                     s1 = s1 + "\\spell";
 
-                    System.IO.DirectoryInfo parent = new System.IO.DirectoryInfo(s1);
+                    System.IO.DirectoryInfo folderInfo = new System.IO.DirectoryInfo(s1);
 
-                    if (parent.Parent != null)
-                        LoadFilesInDirectory(parent.Parent.FullName
+                    if (folderInfo.Parent != null)
+                        LoadFilesInDirectory(folderInfo.Parent.FullName
                                                 + "\\spell",
-                                                 ref l_sFullFileNameList);
+                                                 ref l_sFileNameList);
 
                     toolStripDropDownButtonCheckSpell.DropDown.Items.Clear();
 
-                    foreach (string st in l_sFullFileNameList)
+                    foreach (string st in l_sFileNameList)
                     {
-                        if (!st.ToString().Equals("CtiMne.txt") && !st.ToString().Equals("ReadMe.txt"))
+                        if (!st.Equals("CtiMne.txt") && !st.Equals("ReadMe.txt"))
                             toolStripDropDownButtonCheckSpell.DropDown.Items.Add(st);
 
                     }
@@ -471,7 +465,7 @@ namespace ABCdictNew
                 splitContDictionary.SplitterDistance = 0;
                 enabledTextBoxsFC(false);
                 panelSpellCheck.Visible = true;
-                richEntryCZ.Text = "ad"; ;
+                richEntryCZ.Text = "ad";
             }
             catch (Exception ex)
             {

@@ -8,21 +8,21 @@ namespace ABCdictNew
     {
         private void Form1_Close(object sender, EventArgs e)
         {
-            DialogResult result11 = MessageBox.Show(_sSaveOriginalMs, "Exit message",    // Show exit question
+            DialogResult result = MessageBox.Show(_sSaveOriginalMs, "Exit message",    // Show exit question
                             MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-            if (result11 == DialogResult.Yes)
+            if (result == DialogResult.Yes)
             {
                 saveOriginalToolStripMenuItem_Click(sender, e);
             }
-            result11 = MessageBox.Show(_sSaveTranslationMs, "Exit message",      // Show exit2 question
+            result = MessageBox.Show(_sSaveTranslationMs, "Exit message",      // Show exit2 question
                             MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-            if (result11 == DialogResult.Yes)
+            if (result == DialogResult.Yes)
             {
                 saveTranslationAsToolStripMenuItem_Click(sender, e);
             }
-            result11 = MessageBox.Show(_sCloseProgramMs, "Exit message",     // Close program
+            result = MessageBox.Show(_sCloseProgramMs, "Exit message",     // Close program
                            MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-            if (result11 == DialogResult.Yes)
+            if (result == DialogResult.Yes)
             {
                 Close();
             }
@@ -56,7 +56,6 @@ namespace ABCdictNew
         private string Translation(string stTr)
         {
             string st = "";
-            int nLength = stTr.Length;
             int nPosSpace = stTr.IndexOf(' ');
             if (nPosSpace == -1)
             {
@@ -103,7 +102,6 @@ namespace ABCdictNew
                     clPomocna.ExceptionPomocnaFC("GetFormatCatch \n ", ex);
                 }
 
-                int nStart2 = nAnchor2;
                 try
                 {
                     if (nAnchor2 < nLength)
@@ -121,13 +119,11 @@ namespace ABCdictNew
                 {
                     clPomocna.ExceptionPomocnaFC("GetFormat_2_catch \n ", ex);
                 }
-                int nStart3 = nAnchor2;
                 //nAnchor2 je konec hledaneho slova
                 stFind = s_all.Substring(nStart, nAnchor2 - nStart);
                 
-                string stFindTemp = stFind;
                 string stPredInterpun = "";
-                int nLengthFind = stFindTemp.Length;
+                int nLengthFind = stFind.Length;
 
                 while ((stFind.Length > 0) && ((!Char.IsLetter(stFind[0])) &&
                                                (!Char.IsDigit(stFind[0]))))
@@ -374,7 +370,6 @@ namespace ABCdictNew
             }
             else
             {
-                string stPomLok;
                 stPom = "";
                 nSel = richDolni.SelectionLength;
                 if (nSel > 0)
@@ -384,23 +379,19 @@ namespace ABCdictNew
                 nAnchor = richDolni.SelectionStart;
                 if (_bInterpunc && _bPredJeInterpunkce)
                 {
-                    richDolni.SelectedText = (stPomLok = _stPredInterpun + stBox + _stZaInterpun);
-                    stPom = stPomLok;
+                    richDolni.SelectedText = stPom = _stPredInterpun + stBox + _stZaInterpun;
                 }
                 else if (_bPredJeInterpunkce)
                 {
-                    richDolni.SelectedText = (stPomLok = _stPredInterpun + stBox);
-                    stPom = stPomLok;
+                    richDolni.SelectedText = stPom = _stPredInterpun + stBox;
                 }
                 else if (_bInterpunc)
                 {
-                    richDolni.SelectedText = (stPomLok = stBox + _stZaInterpun);
-                    stPom = stPomLok;
+                    richDolni.SelectedText = stPom = stBox + _stZaInterpun;
                 }
                 else
                 {
-                    richDolni.SelectedText = (stPomLok = stBox + " ");
-                    stPom = stPomLok;
+                    richDolni.SelectedText = stPom = stBox + " ";
                 }
                 richDolni.SelectionStart = nAnchor;
                 richDolni.SelectionLength = stPom.Length;
