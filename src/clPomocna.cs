@@ -141,7 +141,7 @@ namespace ABCdictNew
             }
             set { _bBylaTecka = value; }
         }
-        public bool gs__bBylaMinuleTecka
+        public bool gs_bBylaMinuleTecka
         {
             get
             {
@@ -261,15 +261,15 @@ namespace ABCdictNew
             get { return _ThisSize; }
             set { _ThisSize = value; }
         }
-        public int gs_nSreenWidth
+        public int gs_nScreenWidth
         {
             get { return _nScreenWidth; }
             set { _nScreenWidth = value; }
         }
-        public int gs_nSreenHeight
+        public int gs_nScreenHeight
         {
-            get { return _nSreenHeight; }
-            set { _nSreenHeight = value; }
+            get { return _nScreenHeight; }
+            set { _nScreenHeight = value; }
         }
         public bool gs_bJeSlovnikTab
         {
@@ -373,12 +373,12 @@ namespace ABCdictNew
                     {
                         if (!bSortedData)
                         {
-                            String[] saStranaTextu = saDvojice[0].Split(';');
-                            String[] saStranaTexutu = saDvojice[1].Split(';');
-                            foreach (String s in saStranaTextu)
+                            String[] saLevaStrana = saDvojice[0].Split(';');
+                            String[] saPravaStrana = saDvojice[1].Split(';');
+                            foreach (String s in saLevaStrana)
                             {
                                 String sLocS = s.Trim();
-                                foreach (String ss in saStranaTexutu)
+                                foreach (String ss in saPravaStrana)
                                 {
                                     String slocSS = ss.Trim();
                                     if (sLocS != null && slocSS != null)
@@ -407,9 +407,6 @@ namespace ABCdictNew
             {
                 ExceptionPomocnaFC("rostridListNaSlova\n", ex);
             }
-            finally
-            {
-            }
             return false;
         }
         /// <summary>
@@ -423,11 +420,11 @@ namespace ABCdictNew
         public static List<String> CteniPomociStreamReaderuOdKrizku(String sPathFile)
         {
             List<String> listS = new List<string>();
-            Stream inzipStream = null;
+            Stream fileStream = null;
             try
             {
-                inzipStream = new FileStream(sPathFile, FileMode.Open, FileAccess.Read, FileShare.Read);
-                TextReader reader = new StreamReader(inzipStream, Encoding.UTF8);
+                fileStream = new FileStream(sPathFile, FileMode.Open, FileAccess.Read, FileShare.Read);
+                TextReader reader = new StreamReader(fileStream, Encoding.UTF8);
                 String sLocal;
                 int i = 0;
                 while ((sLocal = reader.ReadLine()) != null)
@@ -454,7 +451,7 @@ namespace ABCdictNew
             }
             finally
             {
-                if (inzipStream != null) inzipStream.Close();
+                if (fileStream != null) fileStream.Close();
             }
         }
         /// <summary>
@@ -483,14 +480,14 @@ namespace ABCdictNew
         /// </summary>
         public static Boolean NacteniLekceDoListuFC(String sPath)
         {
-            Stream inzipStream = null;
+            Stream fileStream = null;
             try
             {
                 _listSortStrangeWords.Clear();
                 _listSortYourWords.Clear();
-                inzipStream = new FileStream(sPath, FileMode.Open, FileAccess.Read, FileShare.Read);
+                fileStream = new FileStream(sPath, FileMode.Open, FileAccess.Read, FileShare.Read);
                 KeyValuePair<String, String> kvp;
-                TextReader reader = new StreamReader(inzipStream, Encoding.UTF8);
+                TextReader reader = new StreamReader(fileStream, Encoding.UTF8);
                 String sLocal;
 
                 while ((sLocal = reader.ReadLine()) != null)
@@ -521,7 +518,7 @@ namespace ABCdictNew
                     }
                 }
                 reader.Close();
-                inzipStream.Close();
+                fileStream.Close();
                 return true;
             }
             catch (Exception ex)
@@ -530,7 +527,7 @@ namespace ABCdictNew
             }
             finally
             {
-                if (inzipStream != null) inzipStream.Close();
+                if (fileStream != null) fileStream.Close();
             }
             return false;
         }
@@ -542,12 +539,12 @@ namespace ABCdictNew
         public RichTextBox createRichsFC(Point point, int i)
         {
             char c = (char)i;
-            RichTextBox rRichLoc = new RichTextBox()
+            return new RichTextBox()
             {
                 BorderStyle = BorderStyle.FixedSingle,
                 BackColor = System.Drawing.Color.White,
                 Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238))),
-                Location = new System.Drawing.Point(point.X, point.Y),
+                Location = point,
                 Multiline = false,
                 Name = "richTextBox1" + c.ToString(),
                 ReadOnly = true,
@@ -555,7 +552,6 @@ namespace ABCdictNew
                 TabIndex = 0,
                 Text = " " + c.ToString(),
             };
-            return rRichLoc;
         }
         /// <summary>
         /// Appends to the caller's list one pair per line that has exactly two tab fields; lines
@@ -566,10 +562,7 @@ namespace ABCdictNew
         {
             try
             {
-                String sPathOfExe = System.Windows.Forms.Application.StartupPath;
-                String CurrentDirectory = System.Environment.CurrentDirectory;
-                List<String> listS = new List<String>();
-                listS = clPomocna.CteniPomociStreamReaderuOdKrizku(file1);
+                List<String> listS = clPomocna.CteniPomociStreamReaderuOdKrizku(file1);
                 foreach (String st in listS)
                 {
                     String[] saDvojice = st.Split(new Char[] { '\t' });
@@ -599,10 +592,7 @@ namespace ABCdictNew
             {
                 _listSortYourWords.Clear();
                 _listSortStrangeWords.Clear();
-                String sPathOfExe = System.Windows.Forms.Application.StartupPath;
-                String CurrentDirectory = System.Environment.CurrentDirectory;
                 List<String> listS = new List<String>(), listR = new List<String>();
-                String slocal;
                 // Unsorted path: gathers every line into listR in one direction, left word first,
                 // before synonyms are expanded.
                 if (!bSortedFileDataLoaded)
@@ -614,8 +604,7 @@ namespace ABCdictNew
                         listS = clPomocna.CteniPomociStreamReaderuOdKrizku(sEnCzFileMyData);
                         foreach (String ss in listS)
                         {
-                            slocal = ss;
-                            listR.Add(slocal);
+                            listR.Add(ss);
                         }
                     }
                     listS.Clear();
@@ -626,8 +615,7 @@ namespace ABCdictNew
                         listS = clPomocna.CteniPomociStreamReaderuOdKrizku(sCzEnFileMyData);
                         foreach (String ss in listS)
                         {
-                            slocal = ss;
-                            String[] saDvojiceLocal = slocal.Split(new Char[] { '\t' });
+                            String[] saDvojiceLocal = ss.Split(new Char[] { '\t' });
                             if (saDvojiceLocal.Length == 2)
                             {
                                 String sDvojiceLocal = saDvojiceLocal[1] + "\t" + saDvojiceLocal[0];
@@ -642,10 +630,8 @@ namespace ABCdictNew
                     // lines added before are not deduplicated.
                     listS.Sort();
                     String sLast = "";
-                    foreach (String locs in listS)
+                    foreach (String sLoc in listS)
                     {
-                        String s = locs;
-                        String sLoc = s;
                         if (!sLoc.Equals(sLast)) listR.Add(sLoc);
                         sLast = sLoc;
                     }
@@ -776,10 +762,8 @@ namespace ABCdictNew
         public static Int32 aproximaceFC(String stSearched, List<KeyValuePair<String, String>> listFc)
         {
             Int32 nLocPosun = listFc.Count / 2;
-            Int32 nTroneSeznamu = nLocPosun;
             Int32 nStav = 0;
             Int32 nIndexAna = nLocPosun;
-            Int32 nTestState = 0;
 
             if (_bNaplnTxboxyCesky)
             {
@@ -829,7 +813,6 @@ namespace ABCdictNew
                 {
                     break;
                 }
-                nTestState++;
             }
             // When the word is still below or equal to the current entry, the index goes back one
             // more step, so the returned index mostly sits at or before the target; near the
@@ -881,15 +864,13 @@ namespace ABCdictNew
         /// </summary>
         public static Boolean zapis(String sPathFile, List<KeyValuePair<String, String>> listFc)
         {
-            Stream inzipStream = null;
+            Stream fileStream = null;
             try
             {
-                inzipStream = new FileStream(sPathFile, FileMode.Create, FileAccess.ReadWrite, FileShare.ReadWrite);
-                TextWriter tw = new StreamWriter(inzipStream, Encoding.UTF8);
-                String sLocal = "";
+                fileStream = new FileStream(sPathFile, FileMode.Create, FileAccess.ReadWrite, FileShare.ReadWrite);
+                TextWriter tw = new StreamWriter(fileStream, Encoding.UTF8);
                 if (sPathFile.Contains("-sorted.data"))
                 {
-                    sLocal = _sPreambule;
                     tw.Write(_sPreambule);
                 }
                 foreach (KeyValuePair<String, String> kvp in listFc)
@@ -906,7 +887,7 @@ namespace ABCdictNew
             }
             finally
             {
-                if (inzipStream != null) inzipStream.Close();
+                if (fileStream != null) fileStream.Close();
             }
             return false;
         }
@@ -917,18 +898,18 @@ namespace ABCdictNew
         /// </summary>
         public static Boolean zapisVlozenaSlova(String sPathFile, String sSlova)
         {
-            Stream inzipStream = null;
+            Stream fileStream = null;
             try
             {
                 String sLocal = "";
                 if (File.Exists(sPathFile))
-                    inzipStream = new FileStream(sPathFile, FileMode.Append, FileAccess.Write, FileShare.Write);
+                    fileStream = new FileStream(sPathFile, FileMode.Append, FileAccess.Write, FileShare.Write);
                 else
                 {
                     sLocal = _sPreambule;
-                    inzipStream = new FileStream(sPathFile, FileMode.Create, FileAccess.Write, FileShare.Write);
+                    fileStream = new FileStream(sPathFile, FileMode.Create, FileAccess.Write, FileShare.Write);
                 }
-                TextWriter tw = new StreamWriter(inzipStream, Encoding.UTF8);
+                TextWriter tw = new StreamWriter(fileStream, Encoding.UTF8);
 
                 if (sLocal.Contains("#") && !sPathFile.Contains("-my.data")) tw.Write(sLocal);
                 tw.Write(sSlova + "\n");
@@ -941,7 +922,7 @@ namespace ABCdictNew
             }
             finally
             {
-                if (inzipStream != null) inzipStream.Close();
+                if (fileStream != null) fileStream.Close();
             }
             return false;
         }
@@ -955,25 +936,23 @@ namespace ABCdictNew
         public static void ExceptionPomocnaFC(String sHlavicka, Exception ex)
         {
             Version v = Assembly.GetExecutingAssembly().GetName().Version;
-            String sAssamblyNameLoc = Assembly.GetExecutingAssembly().GetName().Name;
-            String sAssamblyName = v.ToString();
-            sHlavicka = sAssamblyNameLoc + " " + v.ToString() + " " + sHlavicka + "-";
+            String sAssemblyName = Assembly.GetExecutingAssembly().GetName().Name;
+            sHlavicka = sAssemblyName + " " + v.ToString() + " " + sHlavicka + "-";
             String stLocalV = ex.ToString();
             String stFileName = "";
             Int32 nPolohaRadku = stLocalV.IndexOf('\n');
             Int32 nPolohaZavorky = stLocalV.IndexOf(':');
             String StrOut = "";
-            String stZalogovat = ex.ToString();
             string sLogu1 = @"G:\docum_nty";
             string sLogu = @"g:\docum_nty";
             // Looks for a fixed folder prefix in either drive-letter case; both spellings have the
             // same length, so sLogu1.Length locates the text after the prefix in either case.
-            Int32 nZacatekLoguVeVNN41 = stLocalV.LastIndexOf(sLogu1);
-            if (nZacatekLoguVeVNN41 == -1) nZacatekLoguVeVNN41 = stLocalV.LastIndexOf(sLogu);
+            Int32 nZacatekLogu = stLocalV.LastIndexOf(sLogu1);
+            if (nZacatekLogu == -1) nZacatekLogu = stLocalV.LastIndexOf(sLogu);
             // When the prefix is found, everything after its last occurrence is added as an "In
             // File:" part.
-            if (nZacatekLoguVeVNN41 != -1 && nZacatekLoguVeVNN41 + sLogu1.Length < stLocalV.Length)
-                stFileName = "\n In File: " + stLocalV.Substring(nZacatekLoguVeVNN41 + sLogu1.Length, stLocalV.Length - (nZacatekLoguVeVNN41 + sLogu1.Length));
+            if (nZacatekLogu != -1 && nZacatekLogu + sLogu1.Length < stLocalV.Length)
+                stFileName = "\n In File: " + stLocalV.Substring(nZacatekLogu + sLogu1.Length, stLocalV.Length - (nZacatekLogu + sLogu1.Length));
             if (nPolohaRadku != -1 &&
                 nPolohaZavorky != -1 &&
                 nPolohaZavorky + 1 < stLocalV.Length &&
@@ -987,7 +966,7 @@ namespace ABCdictNew
             {
                 StrOut = sHlavicka + ex.ToString();
             }
-            FormException fr = new FormException(StrOut, sAssamblyNameLoc + " " + v.ToString() + stZalogovat);
+            FormException fr = new FormException(StrOut, sAssemblyName + " " + v.ToString() + stLocalV);
             // ShowDialog blocks the caller until the user closes the dialog.
             fr.ShowDialog();
         }
@@ -1069,7 +1048,7 @@ namespace ABCdictNew
         Point _pThisLocation;
         Size _ThisSize;
         int _nScreenWidth;
-        private int _nSreenHeight;
+        private int _nScreenHeight;
       
         private static ArrayList _arrList;
         private eDatabase eDat = clPomocna.eDatabase.engCzech;
