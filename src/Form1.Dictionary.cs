@@ -329,7 +329,7 @@ namespace ABCdictNew
             dlgPridej.GetDlgPridejItemData(out data);
 
             //inserting item into Strange list EnCz---------------------------------------
-            KeyValuePair<string, string> newItem = new KeyValuePair<string, string>(data.FirstName, data.LastName);
+            KeyValuePair<string, string> newItem = new KeyValuePair<string, string>(data.ForeignWord, data.OurWord);
             int i = 0;
             string s = newItem.Key;
             int iCompareResult = 1;

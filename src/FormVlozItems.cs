@@ -8,12 +8,12 @@ using System.Windows.Forms;
 namespace ABCdictNew
 {
     /// <summary>
-    /// One new pair: FirstName is the foreign word, LastName our word.
+    /// One new pair: the foreign word and our word.
     /// </summary>
     public struct NEWITEMSTRUCT
     {
-        public string FirstName;
-        public string LastName;
+        public string ForeignWord;
+        public string OurWord;
     }
 
     public partial class FormVlozItems : Form
@@ -29,15 +29,15 @@ namespace ABCdictNew
         public FormVlozItems(NEWITEMSTRUCT data)
         {
             InitializeComponent();
-            textBoxCizi.Text = data.FirstName ?? "";
-            textBoxNas.Text = data.LastName ?? "";
+            textBoxCizi.Text = data.ForeignWord ?? "";
+            textBoxNas.Text = data.OurWord ?? "";
         }
 
         public void GetDlgPridejItemData(out NEWITEMSTRUCT data)
         {
             data = new NEWITEMSTRUCT();
-            data.FirstName = textBoxCizi.Text.Trim();
-            data.LastName = textBoxNas.Text.Trim();
+            data.ForeignWord = textBoxCizi.Text.Trim();
+            data.OurWord = textBoxNas.Text.Trim();
         }
 
         protected override void Dispose(bool disposing)

@@ -131,22 +131,22 @@ namespace ABCdictNew
                 else if (!_bJednoSlovo)
                 {
                     labelAddWordsProcess.Text = "Process start";
-                    string[] sSeparatorAndRows = richTextBox1.Text.Split('\n');
+                    string[] saRadky = richTextBox1.Text.Split('\n');
                     if (richTextBox1.Text.Trim().Length == 0)
                     {
                         MessageBox.Show("No rows with words in editor");
                     }
                     else
                     {
-                        string[] sSignEnCzRow;
-                        foreach (string sRow in sSeparatorAndRows)
+                        string[] saPoleRadku;
+                        foreach (string sRow in saRadky)
                         {
                             if (sRow.Contains("\t"))
                             {
                                 // Only the first two tab-separated fields are used. Rows without a
                                 // tab are skipped.
-                                sSignEnCzRow = sRow.Split('\t');
-                                clPomocna.insertWords(sSignEnCzRow[0], sSignEnCzRow[1], false);
+                                saPoleRadku = sRow.Split('\t');
+                                clPomocna.insertWords(saPoleRadku[0], saPoleRadku[1], false);
                             }
 
                         }

@@ -12,10 +12,10 @@ namespace ABCdictNew
     {
         public void MyThreadProc()
         {
-            IncCounter();
+            otevriOknoPrekladuFC();
         }
 
-        private void IncCounter()
+        private void otevriOknoPrekladuFC()
         {
             FormTranslation fr = new FormTranslation();
             fr.Show();
