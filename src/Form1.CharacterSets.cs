@@ -191,14 +191,14 @@ namespace ABCdictNew
             comboBoxJazykyPanel.Items.Add("Greek and Coptic (0370 - 03FF)");
         }
 
-        void addButtonsToPanelFC(string[] sPolePolish, Panel panel)
+        void addButtonsToPanelFC(string[] sPoleZnaku, Panel panel)
         {
             int nXB = 5;
             int nYB = 2;
             int nJ = 0;
             int nS = 0;
 
-            foreach (string s in sPolePolish)
+            foreach (string s in sPoleZnaku)
             {
                 if (nS > 0)
                 {
@@ -219,7 +219,7 @@ namespace ABCdictNew
         {
             GroupBox groupBox = new System.Windows.Forms.GroupBox();
             string[] arrPolePolish = new string[] { "ą", "ł", "ó", "ś", "ż"};
-            groupBox.Anchor = ((AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Left));
+            groupBox.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
             groupBox.BackColor = System.Drawing.SystemColors.Control;
             groupBox.BackgroundImageLayout = ImageLayout.Stretch;
 
@@ -251,19 +251,19 @@ namespace ABCdictNew
 
         private Button createButtonFC(int nX, int nY, string sText)
         {
-            bool bInstAribL = false;
+            bool bArialUnicode = false;
             InstalledFontCollection insFontColl = new InstalledFontCollection();
             foreach (FontFamily fFam in insFontColl.Families)
             {
                 if (fFam.Name.Equals("Arial Unicode MS"))
                 {
-                    bInstAribL = true;
+                    bArialUnicode = true;
                 }
             }
             insFontColl.Dispose();
 
             Button buttonA = new System.Windows.Forms.Button();
-            if (bInstAribL)
+            if (bArialUnicode)
             {
                 buttonA.Font = new System.Drawing.Font("Arial Unicode MS", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
             }
