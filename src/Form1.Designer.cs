@@ -10,8 +10,6 @@ namespace ABCdictNew
     {
         private void helpToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string s = Environment.CurrentDirectory;
-            string strBasePath = AppDomain.CurrentDomain.BaseDirectory;
             string strPath = clp.gs_sPathMainFolder + "\\docs\\help.rtf";
             bool fileExists = System.IO.File.Exists(strPath);
             if (fileExists)
