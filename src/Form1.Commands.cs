@@ -372,7 +372,8 @@ namespace ABCdictNew
         void richHorni_TextChanged(object sender, EventArgs e)
         {// v textu v hornim richedit se str.nastavi, ze je treba ulozit
             _bRichUp_TextChanged = true;
-            if (richUp.SelectionFont != null)
+            // Mono's SelectionFont throws when the text is emptied under a selection (Clear, an empty file)
+            if (richUp.TextLength == 0 || richUp.SelectionFont != null)
             {
                 cmdSaveOriginal.Checked = true;
             }

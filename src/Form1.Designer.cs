@@ -759,6 +759,7 @@ namespace ABCdictNew
             this.toolStripBtnNewFileToolbar.Text = "New";
             this.toolStripBtnNewFileToolbar.ToolTipText = "New file in the editor with the cursor";
             this.toolStripBtnNewFileToolbar.Click += new System.EventHandler(this.toolStripBtnNewFileToolbar_Click);
+            this.toolStripBtnNewFileToolbar.MouseHover += new System.EventHandler(this.btnNemecS_MouseHover);
             // 
             // cmdOpenOrginal
             // 

@@ -116,6 +116,33 @@ namespace ABCdictNew.Tests
         });
 
         [Fact]
+        public void NewAfterF4LeavesTheUpperEditorEmptyAndTheToolbarNewActsOnTheEditorWithTheCursor()
+        {
+            Form1 f = TranslationTests.Start("The big dog");
+            try
+            {
+                string sTxt = TempFile("new-original.txt"), sTranslation = TempFile("new-translation.txt");
+                Set(f, "_fileOriginalName", sTxt);
+                Key(f, Keys.F4);
+                Key(f, Keys.F4);
+                Assert.NotEqual("", Ui.Run(() => Ui.Rich(f, "richUp").SelectedText));
+                // File > New with a word still selected (Mono's SelectionFont threw here)
+                Click(f, "newFileToolStripMenuItem");
+                Assert.Equal(new[] { "The big dog", "", "Original Noname" }, new[] { File.ReadAllText(sTxt), T(f, "richUp"), Title(f) });
+                Assert.True(Checked(f, "cmdSaveOriginal"));
+                // the toolbar's New learns on its hover which editor has the cursor
+                string sDown = T(f, "richDolni");
+                Set(f, "fileTranslationName_G", sTranslation);
+                Select(f, "richDolni", 0, 0);
+                Ui.Run(() => typeof(ToolStripItem).GetMethod("OnMouseHover", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Ui.Get<ToolStripItem>(f, "toolStripBtnNewFileToolbar"), new object[] { EventArgs.Empty }));
+                Click(f, "toolStripBtnNewFileToolbar");
+                Assert.Empty(Ui.TakeMessages());
+                Assert.Equal(new[] { sDown, "", "Translation Noname" }, new[] { File.ReadAllText(sTranslation), T(f, "richDolni"), Title(f) });
+            }
+            finally { Ui.Close(f); }
+        }
+
+        [Fact]
         public void AutosaveSavesTheTranslationOnceMoreThan120sPassedSinceTheLastSave() => Start("", "", f =>
         {
             string sTxt = TempFile("autosave.txt");
